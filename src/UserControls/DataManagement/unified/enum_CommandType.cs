@@ -1,0 +1,14 @@
+namespace IxteVel.UserControls.DataManagement.unified{
+public enum enum_CommandType
+{
+	
+	Upload,
+	
+	Download,
+	
+	Sync,
+	
+	Delete,
+	
+}
+}

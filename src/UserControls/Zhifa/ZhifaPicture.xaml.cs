@@ -1,0 +1,31 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+using IxteVel.AppFunctions.Zhifa;
+using IxteVel.ServiceReference1;
+
+using IxteVel.MyWindows;
+using System.Windows.Printing;
+using Microsoft.Win32;
+
+
+namespace IxteVel.UserControls.Zhifa
+{
+    public partial class ZhifaPicture : UserControl
+    {
+        
+       
+
+        /// <summary>
+        /// ZhifaPicture类声明
+        /// </summary>
+        public ZhifaPicture()
+        {
+            // Assigns the picture combo boxes, buttons, grid and image from the XAML; until then
+            // those fields are null.
+            InitializeComponent();
+        }
+    }
+}
