@@ -37,6 +37,7 @@ namespace IxteVel.UserControls.UserManagement
                         comboBox1.SelectedIndex = 1;
                     }
                     tex_Tel.Text = row[9];
+                    com_Status.SelectedIndex = row[3] == "action" ? 0 : 1;
 
 
                     NHDS.ExcuteSelectsCompleted += delegate(object S1, ExcuteSelectsCompletedEventArgs E1)

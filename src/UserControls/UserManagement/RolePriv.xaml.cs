@@ -165,7 +165,7 @@ namespace IxteVel.UserControls.UserManagement
         private void comRole_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             DALNORELServiceClient NHDS = new DALNORELServiceClient();
-            int roleid = comRole.SelectedIndex + 1;
+            int roleid = comRole.SelectedIndex == -1 ? 0 : int.Parse(comboBox1.Items[comRole.SelectedIndex].ToString());
             NHDS.ExcuteSelectCompleted += (S, E) =>
             {
                 if (E.Result != null)

@@ -24,6 +24,7 @@ namespace IxteVel.UserControls.UserManagement
             fc.ExcuteSelectCompleted += new System.EventHandler<ExcuteSelectCompletedEventArgs>((S, E) =>
             {
                 List<User> l = new List<User>();
+                if (E.Result != null)
                 foreach (ObservableCollection<string> t in E.Result)
                 {
                     User u = new User();
@@ -46,6 +47,7 @@ namespace IxteVel.UserControls.UserManagement
             fc.ExcuteSelectsCompleted += new System.EventHandler<ExcuteSelectsCompletedEventArgs>((S, E) =>
             {
                 List<User> l = new List<User>();
+                if (E.Result != null)
                 foreach (ObservableCollection<string> t in E.Result)
                 {
                     User u = new User();
