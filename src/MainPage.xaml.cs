@@ -270,6 +270,13 @@ namespace IxteVel
 
         private void btnOffice_Click(object sender, RoutedEventArgs e)
         {
+                this.MapDataMain.Visibility = Visibility.Collapsed;
+                this.YuanMain.Visibility = Visibility.Collapsed;
+                this.DataManagementMain.Visibility = Visibility.Collapsed;
+                this.ZhifaMain.Visibility = Visibility.Collapsed;
+                this.OfficeDataMain.Visibility = Visibility.Visible;
+                this.UserManagementMain.Visibility = Visibility.Collapsed;
+                this.searchDA.IsEnabled = false;
         }
 
         private void button6_Click(object sender, RoutedEventArgs e)

@@ -172,7 +172,7 @@ namespace IxteVel
         internal string SearchByPage(string sqltext, int page)
         {
             string SQLTEXT = "";
-            SQLTEXT = "Select * From (" + sqltext + ") Where rownum <= " + (page + 1) * 3 + " MINUS Select * From (" + sqltext + ") Where rownum <= " + page * 3;
+            SQLTEXT = "Select * From (" + sqltext + ") Where rownum <= " + (page + 1) * 15 + " MINUS Select * From (" + sqltext + ") Where rownum <= " + page * 15;
             return SQLTEXT;
         }
         #endregion

@@ -52,6 +52,13 @@ namespace IxteVel.UserControls
         }
 
 
+        private void initDrawAndLayer()
+        {
+            mouseDraw = new Draw(map);
+            mouseDraw.DrawComplete += mouseDraw_DrawComplete;
+            selectionLayer = map.Layers[layerName] as FeatureLayer;
+        }
+
         private void mouseDraw_DrawComplete(object sender, DrawEventArgs e)
         {
             ESRI.ArcGIS.Client.Geometry.Geometry mouse = e.Geometry;

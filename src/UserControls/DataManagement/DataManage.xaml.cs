@@ -12,10 +12,9 @@ using System.Windows.Browser;
 using IxteVel.NHSessionService;
 using IxteVel.NHTaskOperationService;
 using IxteVel.UserControls.DataManagement.unified;
-using IxteVel.UserControls.DataQuery;
 using IxteVel.TELVATRADataService;
-using IxteVel.DALNORELSaveLoadService;
 using IxteVel.DALNORELService;
+using enum_DataType = IxteVel.NHTaskOperationService.enum_DataType;
 
 
 namespace IxteVel.UserControls.DataManagement
@@ -78,6 +77,7 @@ namespace IxteVel.UserControls.DataManagement
             List<string> s = new List<string>();
             nhSerClient.ExcuteSelectCompleted += (S, E) =>
             {
+                if (E.Result != null)
                 foreach (ObservableCollection<string> model in E.Result)
                 {
                     s.Add(model[0]);
@@ -293,6 +293,7 @@ namespace IxteVel.UserControls.DataManagement
                     List<int> folders = new List<int>();
                     nhSerClient.ExcuteSelectCompleted += (S1, E1) =>
                     {
+                        if (E1.Result != null)
                         foreach (ObservableCollection<string> model in E1.Result)
                         {
                             folders.Add(int.Parse(model[0]));
@@ -372,6 +373,7 @@ namespace IxteVel.UserControls.DataManagement
                         List<int> folders = new List<int>();
                         nhSerClient.ExcuteSelectCompleted += (DS, DE) =>
                         {
+                            if (DE.Result != null)
                             foreach (ObservableCollection<string> model in DE.Result)
                             {
                                 folders.Add(int.Parse(model[0]));

@@ -41,7 +41,7 @@ namespace IxteVel.UserControls.DataManagement
                     string oldName=UPE1.Result[0][0];
                     UPclient.ExcuteSelectsCompleted += (UPS2, UPE2) =>
                     {
-                        if (UPE2.Result.Count > 0 && UPE2.Result[0][0] != oldName)
+                        if (UPE2.Result != null && UPE2.Result[0][0] != oldName)
                         {
                             MessageBox.Show("已经存在同名项目，请重新输入项目名称！");
                         }

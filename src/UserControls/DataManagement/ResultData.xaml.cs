@@ -26,7 +26,10 @@ namespace IxteVel.UserControls.DataManagement
 
         private void hbtn_yuan_Click(object sender, RoutedEventArgs e)
         {
-
+            DataManagementMain.metaDataId = ((unified.MetaData)dataGrid2.SelectedItem).ResultData_Id;
+            Yuan.YuanSearchData.SelectMetaDataInfo(DataManagementMain.metaDataId);
+            DataManagementMain.dataManagementMain.Visibility = Visibility.Collapsed;
+            Yuan.YuanMain.yuanMain.Visibility = Visibility.Visible;
         }
 
         private void com_Project_SelectionChanged(object sender, SelectionChangedEventArgs e)

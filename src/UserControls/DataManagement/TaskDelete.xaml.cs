@@ -7,6 +7,7 @@ using System.Windows.Media.Animation;
 using IxteVel.NHTaskOperationService;
 using IxteVel.UserControls.DataManagement.unified;
 using System.Windows.Browser;
+using enum_DataType = IxteVel.UserControls.DataManagement.unified.enum_DataType;
 
 namespace IxteVel.UserControls.DataManagement
 {

@@ -10,20 +10,13 @@ using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.Symbols;
 using System.Windows.Browser;
 
-using Queryobj;
+using IxteVel.UserControls;
 using ESRI.ArcGIS.Client.Geometry;
 using ESRI.ArcGIS.Client.Tasks;
 using System.Windows.Controls.Primitives;
 using System.Net.NetworkInformation;
-using Networkobj;
-using toObj;
 using System.Json;
-using Additionobj;
-using TELVATRA.Utility;
-using IxteVel.Web;
-using TELVATRA.Business.Web;
 using ESRI.ArcGIS.Client.Toolkit;
-using ESRI.ArcGIS.Client.Toolkit.DataSources.Query;
 using System.Windows.Controls.DataVisualization.Charting;
 
 namespace IxteVel.UserControls.MapData
@@ -74,7 +67,7 @@ namespace IxteVel.UserControls.MapData
         }
         private void timeSlider1_ValueChanged(object sender, TimeSlider.ValueChangedEventArgs e)
         {
-
+            map.TimeExtent = e.NewValue;
         }
     }
 }

@@ -5,7 +5,6 @@ using IxteVel.DALNORELService;
 using ESRI.ArcGIS.Client;
 using ESRI.ArcGIS.Client.Projection;
 using System.Windows.Browser;
-using IxteVel.sample.units;
 
 namespace IxteVel.UserControls.Yuan
 {

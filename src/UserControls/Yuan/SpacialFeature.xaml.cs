@@ -36,6 +36,8 @@ namespace IxteVel.UserControls.Yuan
             txt_ProjectionParameter.Text = lbl_ProjectionParameter.Content.ToString();
             txt_SouthLatitude.Text = lbl_SouthLatitude.Content.ToString();
             txt_WestLongitude.Text = lbl_WestLongitude.Content.ToString();
+            txt_CoverdArea.Text = lbl_CoverdArea.Content.ToString();
+            txt_District.Text = lbl_District.Content.ToString();
 
         }
 

@@ -408,6 +408,7 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void txtSFaxingStart_GotFocus(object sender, RoutedEventArgs e)
         {
+            this.stpSFaxingTimeStart.Visibility = Visibility.Visible;
         }
 
         /// <summary>
@@ -415,6 +416,7 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void txtSFaxingStart_LostFocus(object sender, RoutedEventArgs e)
         {
+            this.stpSFaxingTimeStart.Visibility = Visibility.Collapsed;
         }
 
         /// <summary>
@@ -422,6 +424,7 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void txtSFaxingEnd_GotFocus(object sender, RoutedEventArgs e)
         {
+            this.stpSFaxingTimeEnd.Visibility = Visibility.Visible;
         }
 
         /// <summary>
@@ -429,6 +432,7 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void txtSFaxingEnd_LostFocus(object sender, RoutedEventArgs e)
         {
+            this.stpSFaxingTimeEnd.Visibility = Visibility.Collapsed;
         }
 
         /// <summary>

@@ -369,7 +369,7 @@ namespace IxteVel.UserControls.Yuan
             client.ExcuteSelectCompleted += delegate(object S, ExcuteSelectCompletedEventArgs E)
             {
                 List<int> list = new List<int>();
-                for (int i = 0; i < E.Result.Count; i++)
+                for (int i = 0; E.Result != null && i < E.Result.Count; i++)
                 {
                     list.Add(i);
                 }

@@ -3,10 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using IxteVel.AppFunctions.Zhifa;
-using IxteVel.ServiceReference1;
-
-using IxteVel.MyWindows;
 using System.Windows.Printing;
 using Microsoft.Win32;
 

@@ -3,12 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using IxteVel.AppFunctions.Zhifa;
-using IxteVel.ServiceReference1;
 using System.Windows.Printing;
 using Microsoft.Win32;
 
-using IxteVel.MyWindows;
 
 namespace IxteVel.UserControls.Zhifa
 {
