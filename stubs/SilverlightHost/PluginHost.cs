@@ -8,6 +8,9 @@
 // ServiceReferences.ClientConfig, so the WCF proxies read their endpoints from it as in
 // Silverlight. Run takes the commands of the host's stdin (see Commands below) and returns
 // what they wrote: MessageBox lines, Navigate/Script lines, errors, and what `show` shows.
+// "Idle" means no thread-pool thread of the process is busy (WCF calls in flight and their
+// completions run on pool threads): a process that also hosts services itself keeps pool
+// threads busy, so there run the application in its own process instead (PluginProcess).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,8 +32,8 @@ namespace Silverlight.Hosting
         /// Commands, one a line:
         ///   show [NAME]             the visible elements with a name or text (and the open windows and popups)
         ///   type NAME TEXT          TextBox.Text, PasswordBox.Password, DatePicker.Text
-        ///   click NAME|TEXT         a button, link, check box, radio button, tab or list item
-        ///   pick NAME INDEX|DATE    SelectedIndex (ComboBox, ListBox, DataGrid, TabControl), PageIndex (DataPager),
+        ///   click NAME|TEXT         a button, link, check box, tab or combo box item; elsewhere in a control: focus
+        ///   pick NAME INDEX|DATE    SelectedIndex (ComboBox, DataGrid, TabControl), PageIndex (DataPager),
         ///                           SelectedDate (DatePicker, Calendar), Value (Slider)
         ///   check NAME true|false   a check box or radio button, clicked when it is not so yet
         ///   answer ok|cancel        the answer of the next OK/Cancel message box
@@ -216,8 +219,6 @@ namespace Silverlight.Hosting
                     }
                 case "quit":
                     Quit = true;
-                    if (app != null)
-                        Plugin.Guard(() => typeof(Application).GetMethod("RaiseExit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app, null));
                     break;
                 default:
                     Line("error: unknown command '" + verb + "' (" + Commands + ")");
@@ -271,7 +272,11 @@ namespace Silverlight.Hosting
             SelectRowOf(el);
             if (!(el is ButtonBase || el is TabItem || el is ListBoxItem))
             {
-                Line("error: " + el.GetType().Name + " " + nameOrText + " cannot be clicked");
+                // a click elsewhere in a control (a text box, a calendar) gives it the focus
+                if (el is Control)
+                    Plugin.Focus((Control)el);
+                else
+                    Line("error: " + el.GetType().Name + " " + nameOrText + " cannot be clicked");
                 return;
             }
             Plugin.Click(el);
@@ -302,6 +307,9 @@ namespace Silverlight.Hosting
             var el = Find(name);
             if (el == null) { Line("error: no visible element named " + name); return; }
             if (!Plugin.IsEnabled(el)) { Line("error: " + name + " is disabled"); return; }
+            // the user's pick starts with a click into the control
+            if (el is Control && !(el is DataPager))
+                Plugin.Focus((Control)el);
             int index;
             bool isIndex = int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out index);
             DateTime date;
@@ -504,7 +512,7 @@ namespace Silverlight.Hosting
                 DescribeRows(grid, childDepth);
                 return;
             }
-            if (el is ComboBox || el is ListBox)
+            if (el is ComboBox)
                 return; // items are on its line
             foreach (var c in Plugin.ChildrenOf(el))
                 Describe(c, childDepth);

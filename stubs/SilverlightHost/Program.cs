@@ -3,7 +3,8 @@
 // ServiceReferences.ClientConfig as its WCF client configuration, sets the page culture from
 // the Culture setting, creates App, raises Startup, and then reads what a user does on the
 // page, one command a line on stdin (PluginHost.Commands), running the application until idle
-// after each. Usage: SilverlightHost.exe [client config file]
+// after each. Usage: SilverlightHost.exe [client config file] [--marker]
+// (--marker: a marker line after the output of each command, for PluginProcess)
 using System;
 using System.Configuration;
 using System.IO;
@@ -17,6 +18,8 @@ namespace Silverlight.Hosting
             Console.OutputEncoding = new System.Text.UTF8Encoding(false);
             Console.InputEncoding = new System.Text.UTF8Encoding(false);
             string dir = AppDomain.CurrentDomain.BaseDirectory;
+            bool marker = Array.IndexOf(args, "--marker") >= 0;
+            args = Array.FindAll(args, a => a != "--marker");
             string config = args.Length > 0 ? Path.GetFullPath(args[0]) : Path.Combine(dir, "ServiceReferences.ClientConfig");
             if (!File.Exists(config))
             {
@@ -31,12 +34,16 @@ namespace Silverlight.Hosting
             var host = PluginHost.CreateInNewDomain(dir, config);
             host.Echo = true;
             host.Start(culture, "IxteVel", timeout);
+            if (marker)
+                Console.WriteLine(PluginProcess.Marker);
             string line;
             while (!host.Quit && (line = Console.ReadLine()) != null)
             {
-                if (Console.IsInputRedirected)
+                if (Console.IsInputRedirected && !marker)
                     Console.WriteLine("> " + line);
                 host.Run(line);
+                if (marker)
+                    Console.WriteLine(PluginProcess.Marker);
             }
             return 0;
         }

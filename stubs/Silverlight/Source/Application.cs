@@ -11,18 +11,7 @@ namespace System.Windows
 {
     public delegate void StartupEventHandler(object sender, StartupEventArgs e);
 
-    public sealed class StartupEventArgs : EventArgs
-    {
-        private readonly IDictionary<string, string> initParams = new Dictionary<string, string>();
-        public IDictionary<string, string> InitParams { get { return initParams; } }
-    }
-
-    public class ApplicationUnhandledExceptionEventArgs : EventArgs
-    {
-        public ApplicationUnhandledExceptionEventArgs(Exception ex, bool handled) { ExceptionObject = ex; Handled = handled; }
-        public Exception ExceptionObject { get; set; }
-        public bool Handled { get; set; }
-    }
+    public sealed class StartupEventArgs : EventArgs { }
 
     public class Application
     {
@@ -64,8 +53,6 @@ namespace System.Windows
         }
 
         public event StartupEventHandler Startup;
-        public event EventHandler Exit;
-        public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
 
         /// <summary>Raises Startup (called by the host, as the plug-in does once the application is created).</summary>
         internal void RaiseStartup(StartupEventArgs e)
@@ -73,24 +60,6 @@ namespace System.Windows
             var h = Startup;
             if (h != null)
                 h(this, e);
-        }
-
-        internal void RaiseExit()
-        {
-            var h = Exit;
-            if (h != null)
-                h(this, EventArgs.Empty);
-        }
-
-        /// <summary>Lets the application's UnhandledException handler see an exception; true when it marked it handled.</summary>
-        internal bool RaiseUnhandledException(Exception ex)
-        {
-            var h = UnhandledException;
-            if (h == null)
-                return false;
-            var e = new ApplicationUnhandledExceptionEventArgs(ex, false);
-            h(this, e);
-            return e.Handled;
         }
 
         /// <summary>
@@ -107,7 +76,10 @@ namespace System.Windows
 
     public enum MessageBoxResult { None = 0, OK = 1, Cancel = 2, Yes = 6, No = 7 }
 
-    /// <summary>A message box: writes "MessageBox: text" to the host output; an OK/Cancel box takes the host's answer.</summary>
+    /// <summary>
+    /// A message box: writes "MessageBox: text" to the host output; an OK/Cancel box takes the
+    /// host's answer and writes it on a second line ("MessageBox OK/Cancel [caption] answered: OK").
+    /// </summary>
     public sealed class MessageBox
     {
         private MessageBox() { }
@@ -119,12 +91,11 @@ namespace System.Windows
 
         public static MessageBoxResult Show(string messageText, string caption, MessageBoxButton button)
         {
-            Plugin.Write("MessageBox: " + messageText + (string.IsNullOrEmpty(caption) ? "" : " [" + caption + "]")
-                         + (button == MessageBoxButton.OKCancel ? " (OK/Cancel)" : ""));
+            Plugin.Write("MessageBox: " + messageText);
             if (button == MessageBoxButton.OK)
                 return MessageBoxResult.OK;
             var answer = Plugin.TakeAnswer();
-            Plugin.Write("MessageBox answered: " + answer);
+            Plugin.Write("MessageBox OK/Cancel" + (string.IsNullOrEmpty(caption) ? "" : " [" + caption + "]") + " answered: " + answer);
             return answer;
         }
     }
@@ -139,10 +110,7 @@ namespace System.Windows
         public new Threading.Dispatcher Dispatcher { get { return dispatcher; } }
     }
 
-    public class SetterBase : DependencyObject
-    {
-        public bool IsSealed { get { return false; } }
-    }
+    public class SetterBase : DependencyObject { }
 
     public sealed class Setter : SetterBase
     {
@@ -161,7 +129,6 @@ namespace System.Windows
         public Style() { }
         public Style(Type targetType) { TargetType = targetType; }
         public Type TargetType { get; set; }
-        public Style BasedOn { get; set; }
         public SetterBaseCollection Setters { get { return setters; } }
     }
 
@@ -182,10 +149,6 @@ namespace System.Windows
 
         public void Add(object key, object value) { entries.Add(key, value); }
         public bool Contains(object key) { return entries.ContainsKey(key); }
-        public void Remove(object key) { entries.Remove(key); }
-        public void Clear() { entries.Clear(); }
-        public int Count { get { return entries.Count; } }
-        public Uri Source { get; set; }
 
         public IEnumerator GetEnumerator() { return entries.GetEnumerator(); }
     }
@@ -207,7 +170,5 @@ namespace System.Windows
                 return null;
             return XamlLoader.BuildTemplate(this);
         }
-
-        public object DataType { get; set; }
     }
 }

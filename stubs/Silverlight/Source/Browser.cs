@@ -50,18 +50,11 @@ namespace System.Windows.Browser
 
         public string TagName { get; private set; }
         public HtmlElement Parent { get; private set; }
-        public IList<HtmlElement> Children { get { return children.AsReadOnly(); } }
 
         public string Id
         {
             get { return GetAttribute("id"); }
             set { SetAttribute("id", value); }
-        }
-
-        public string CssClass
-        {
-            get { return GetAttribute("class"); }
-            set { SetAttribute("class", value); }
         }
 
         public void SetAttribute(string name, string value) { attributes[name] = value; }
@@ -72,9 +65,6 @@ namespace System.Windows.Browser
             return attributes.TryGetValue(name, out v) ? v : null;
         }
 
-        public void RemoveAttribute(string name) { attributes.Remove(name); }
-
-        public void SetStyleAttribute(string name, string value) { SetAttribute("style", name + ":" + value); }
 
         public void AppendChild(HtmlElement element)
         {
@@ -89,8 +79,6 @@ namespace System.Windows.Browser
             if (children.Remove(element))
                 element.Parent = null;
         }
-
-        public void Focus() { }
 
         /// <summary>What the browser does for the element's method: a click on a link navigates to its href.</summary>
         public override object Invoke(string name, params object[] args)
@@ -125,8 +113,6 @@ namespace System.Windows.Browser
 
         public HtmlElement Body { get { return body; } }
         public HtmlElement DocumentElement { get { return documentElement; } }
-        public Uri DocumentUri { get { return new Uri("http://127.0.0.1/IxteVelTestPage.aspx"); } }
-        public IDictionary<string, string> QueryString { get { return new Dictionary<string, string>(); } }
 
         public HtmlElement CreateElement(string tagName) { return new HtmlElement(tagName); }
 
@@ -139,8 +125,6 @@ namespace System.Windows.Browser
         {
             return documentElement.SelfAndDescendants().Where(e => e.TagName.Equals(tagName, StringComparison.OrdinalIgnoreCase)).ToList();
         }
-
-        public void Submit() { Plugin.Write("Script: document.forms[0].submit()"); }
     }
 
     /// <summary>A function defined by a script element of the page.</summary>
@@ -203,26 +187,6 @@ namespace System.Windows.Browser
             Plugin.Write("Navigate: " + navigateToUri.OriginalString + " (" + target + ")");
         }
 
-        public void Navigate(Uri navigateToUri, string target, string targetFeatures)
-        {
-            Plugin.Write("Navigate: " + navigateToUri.OriginalString + " (" + target + ")");
-        }
-
-        public void NavigateToBookmark(string bookmark)
-        {
-            Plugin.Write("Navigate: #" + bookmark);
-        }
-
-        public void Alert(string alertText)
-        {
-            Plugin.Write("Alert: " + alertText);
-        }
-
-        public bool Confirm(string confirmText)
-        {
-            Plugin.Write("Confirm: " + confirmText);
-            return Plugin.TakeAnswer() == MessageBoxResult.OK;
-        }
 
         /// <summary>A global of the page: a function that a script element of the document defines, or a property set before.</summary>
         public override object GetProperty(string name)
@@ -247,17 +211,5 @@ namespace System.Windows.Browser
 
         public static HtmlDocument Document { get { return document; } }
         public static HtmlWindow Window { get { return window; } }
-        public static bool IsEnabled { get { return true; } }
-        public static bool IsPopupWindowAllowed { get { return true; } }
-
-        public static void RegisterScriptableObject(string scriptKey, object instance) { }
-    }
-
-    public static class HttpUtility
-    {
-        public static string UrlEncode(string s) { return Uri.EscapeDataString(s ?? ""); }
-        public static string UrlDecode(string s) { return Uri.UnescapeDataString((s ?? "").Replace('+', ' ')); }
-        public static string HtmlEncode(string html) { return System.Net.WebUtility.HtmlEncode(html); }
-        public static string HtmlDecode(string html) { return System.Net.WebUtility.HtmlDecode(html); }
     }
 }

@@ -14,9 +14,7 @@ namespace System.Windows.Controls
 
     public enum ScrollBarVisibility { Disabled = 0, Auto = 1, Hidden = 2, Visible = 3 }
 
-    public enum ClickMode { Release = 0, Press = 1, Hover = 2 }
 
-    public enum SelectionMode { Single = 0, Multiple = 1, Extended = 2 }
 
     public class Control : FrameworkElement
     {
@@ -50,16 +48,7 @@ namespace System.Windows.Controls
         public Brush BorderBrush { get; set; }
         public Thickness BorderThickness { get; set; }
         public Thickness Padding { get; set; }
-        public double FontSize { get; set; } = 11;
-        public FontFamily FontFamily { get; set; }
-        public FontWeight FontWeight { get; set; }
-        public FontStyle FontStyle { get; set; }
-        public FontStretch FontStretch { get; set; }
         public HorizontalAlignment HorizontalContentAlignment { get; set; }
-        public VerticalAlignment VerticalContentAlignment { get; set; }
-        public bool IsTabStop { get; set; } = true;
-        public int TabIndex { get; set; }
-        public ControlTemplate Template { get; set; }
 
         public bool Focus()
         {
@@ -77,12 +66,6 @@ namespace System.Windows.Controls
 
         internal virtual void OnGotFocus() { RaiseGotFocus(); }
         internal virtual void OnLostFocus() { RaiseLostFocus(); }
-
-        public bool ApplyTemplate() { return false; }
-
-        protected DependencyObject GetTemplateChild(string childName) { return null; }
-
-        public virtual void OnApplyTemplate() { }
 
         /// <summary>Whether this control and every control above it is enabled.</summary>
         internal bool IsEnabledInTree
@@ -220,23 +203,7 @@ namespace System.Windows.Controls
         public Orientation Orientation { get; set; }
     }
 
-    public class Canvas : Panel
-    {
-        private static readonly Dictionary<UIElement, Point> positions = new Dictionary<UIElement, Point>();
-
-        public static void SetLeft(UIElement element, double length) { var p = GetPos(element); p.X = length; positions[element] = p; }
-        public static void SetTop(UIElement element, double length) { var p = GetPos(element); p.Y = length; positions[element] = p; }
-        public static double GetLeft(UIElement element) { return GetPos(element).X; }
-        public static double GetTop(UIElement element) { return GetPos(element).Y; }
-        public static void SetZIndex(UIElement element, int value) { }
-
-        private static Point GetPos(UIElement element)
-        {
-            Point p;
-            positions.TryGetValue(element, out p);
-            return p;
-        }
-    }
+    public class Canvas : Panel { }
 
     public class RowDefinition : DependencyObject
     {
@@ -317,10 +284,6 @@ namespace System.Windows.Controls
     {
         public ScrollBarVisibility HorizontalScrollBarVisibility { get; set; } = ScrollBarVisibility.Disabled;
         public ScrollBarVisibility VerticalScrollBarVisibility { get; set; } = ScrollBarVisibility.Visible;
-        public double HorizontalOffset { get; private set; }
-        public double VerticalOffset { get; private set; }
-        public void ScrollToHorizontalOffset(double offset) { HorizontalOffset = offset; }
-        public void ScrollToVerticalOffset(double offset) { VerticalOffset = offset; }
     }
 
     public sealed class TextBlock : FrameworkElement
@@ -335,18 +298,10 @@ namespace System.Windows.Controls
         }
 
         public Brush Foreground { get; set; }
-        public double FontSize { get; set; } = 11;
-        public FontFamily FontFamily { get; set; }
-        public FontWeight FontWeight { get; set; }
-        public FontStyle FontStyle { get; set; }
         public TextWrapping TextWrapping { get; set; } = TextWrapping.NoWrap;
-        public TextAlignment TextAlignment { get; set; } = TextAlignment.Left;
-        public TextTrimming TextTrimming { get; set; }
         public Thickness Padding { get; set; }
-        public double LineHeight { get; set; }
     }
 
-    public enum TextTrimming { None = 0, WordEllipsis = 2 }
 
     public delegate void TextChangedEventHandler(object sender, TextChangedEventArgs e);
 
@@ -364,7 +319,6 @@ namespace System.Windows.Controls
         }
 
         public event TextChangedEventHandler TextChanged;
-        public event RoutedEventHandler SelectionChanged;
 
         internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
         {
@@ -378,28 +332,11 @@ namespace System.Windows.Controls
         }
 
         public bool IsReadOnly { get; set; }
-        public int MaxLength { get; set; }
         public bool AcceptsReturn { get; set; }
         public TextWrapping TextWrapping { get; set; } = TextWrapping.NoWrap;
-        public TextAlignment TextAlignment { get; set; } = TextAlignment.Left;
         public ScrollBarVisibility HorizontalScrollBarVisibility { get; set; }
         public ScrollBarVisibility VerticalScrollBarVisibility { get; set; }
-        public int SelectionStart { get; set; }
-        public int SelectionLength { get; set; }
-        public Brush SelectionBackground { get; set; }
-        public Brush SelectionForeground { get; set; }
 
-        public string SelectedText
-        {
-            get
-            {
-                int start = Math.Min(SelectionStart, Text.Length);
-                return Text.Substring(start, Math.Min(SelectionLength, Text.Length - start));
-            }
-        }
-
-        public void Select(int start, int length) { SelectionStart = start; SelectionLength = length; }
-        public void SelectAll() { Select(0, Text.Length); }
     }
 
     public sealed class PasswordBox : Control
@@ -426,9 +363,6 @@ namespace System.Windows.Controls
             }
         }
 
-        public char PasswordChar { get; set; } = '●';
-        public int MaxLength { get; set; }
-        public void SelectAll() { }
     }
 
     public class Button : ButtonBase { }
@@ -453,99 +387,17 @@ namespace System.Windows.Controls
 
     public class CheckBox : ToggleButton { }
 
-    public class RadioButton : ToggleButton
-    {
-        public string GroupName { get; set; }
-
-        protected override void OnToggle()
-        {
-            IsChecked = true;
-        }
-
-        internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
-        {
-            base.OnValueChanged(dp, oldValue, newValue);
-            if (dp == IsCheckedProperty && (bool?)newValue == true)
-            {
-                // the other buttons of the group (same GroupName, or same parent when none) go off
-                UIElement top = this;
-                while (top.TreeParent != null)
-                    top = top.TreeParent;
-                foreach (var rb in top.SelfAndDescendants().OfType<RadioButton>())
-                {
-                    if (rb == this || rb.IsChecked != true)
-                        continue;
-                    bool same = GroupName != null ? rb.GroupName == GroupName : rb.GroupName == null && rb.TreeParent == TreeParent;
-                    if (same)
-                        rb.IsChecked = false;
-                }
-            }
-        }
-    }
-
     public sealed class Image : FrameworkElement
     {
         public ImageSource Source { get; set; }
-        public Stretch Stretch { get; set; } = Stretch.Uniform;
-        public event EventHandler<ExceptionRoutedEventArgs> ImageFailed;
     }
 
     public class Slider : RangeBase
     {
         public Orientation Orientation { get; set; } = Orientation.Horizontal;
-        public bool IsDirectionReversed { get; set; }
     }
 
-    public class RichTextBox : Control
-    {
-        public bool IsReadOnly { get; set; }
-        public TextWrapping TextWrapping { get; set; } = TextWrapping.Wrap;
-        public ScrollBarVisibility VerticalScrollBarVisibility { get; set; }
-        public ScrollBarVisibility HorizontalScrollBarVisibility { get; set; }
-    }
-
-    public class ControlTemplate : FrameworkTemplate
-    {
-        public Type TargetType { get; set; }
-    }
-
-    public class ItemsPanelTemplate : FrameworkTemplate { }
-}
-
-namespace System.Windows
-{
-    public class ExceptionRoutedEventArgs : RoutedEventArgs
-    {
-        public Exception ErrorException { get; internal set; }
-    }
-
-    public struct FontWeight
-    {
-        internal int Weight;
-        public override string ToString() { return Weight.ToString(); }
-    }
-
-    public static class FontWeights
-    {
-        public static FontWeight Normal { get { return new FontWeight { Weight = 400 }; } }
-        public static FontWeight Bold { get { return new FontWeight { Weight = 700 }; } }
-    }
-
-    public struct FontStyle
-    {
-        internal int Style;
-    }
-
-    public static class FontStyles
-    {
-        public static FontStyle Normal { get { return new FontStyle { Style = 0 }; } }
-        public static FontStyle Italic { get { return new FontStyle { Style = 2 }; } }
-    }
-
-    public struct FontStretch
-    {
-        internal int Stretch;
-    }
+    public class RichTextBox : Control { }
 }
 
 namespace System.Windows.Controls.Primitives
@@ -554,9 +406,6 @@ namespace System.Windows.Controls.Primitives
     {
         public event RoutedEventHandler Click;
 
-        public ClickMode ClickMode { get; set; }
-        public System.Windows.Input.ICommand Command { get; set; }
-        public object CommandParameter { get; set; }
 
         /// <summary>What a press and release of the button does: raise Click.</summary>
         protected virtual void OnClick()
@@ -564,8 +413,6 @@ namespace System.Windows.Controls.Primitives
             var h = Click;
             if (h != null)
                 h(this, new RoutedEventArgs { OriginalSource = this });
-            if (Command != null && Command.CanExecute(CommandParameter))
-                Command.Execute(CommandParameter);
         }
 
         /// <summary>A user's click (stand-in hook used by the host).</summary>
@@ -587,11 +434,9 @@ namespace System.Windows.Controls.Primitives
             set { SetValue(IsCheckedProperty, value); }
         }
 
-        public bool IsThreeState { get; set; }
 
         public event RoutedEventHandler Checked;
         public event RoutedEventHandler Unchecked;
-        public event RoutedEventHandler Indeterminate;
 
         protected override void OnClick()
         {
@@ -601,10 +446,7 @@ namespace System.Windows.Controls.Primitives
 
         protected virtual void OnToggle()
         {
-            if (IsChecked == true)
-                IsChecked = IsThreeState ? (bool?)null : false;
-            else
-                IsChecked = IsChecked.HasValue;
+            IsChecked = IsChecked != true;
         }
 
         internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
@@ -613,7 +455,7 @@ namespace System.Windows.Controls.Primitives
             if (dp == IsCheckedProperty)
             {
                 var v = (bool?)newValue;
-                var h = v == true ? Checked : v == false ? Unchecked : Indeterminate;
+                var h = v == true ? Checked : Unchecked;
                 if (h != null)
                     h(this, new RoutedEventArgs { OriginalSource = this });
             }
@@ -633,32 +475,5 @@ namespace System.Windows.Controls.Primitives
 
         public double Minimum { get; set; }
         public double Maximum { get; set; } = 1;
-        public double SmallChange { get; set; } = 0.1;
-        public double LargeChange { get; set; } = 1;
-
-        public event RoutedPropertyChangedEventHandler<double> ValueChanged;
-
-        internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
-        {
-            base.OnValueChanged(dp, oldValue, newValue);
-            if (dp == ValueProperty)
-            {
-                var h = ValueChanged;
-                if (h != null)
-                    h(this, new RoutedPropertyChangedEventArgs<double>((double)oldValue, (double)newValue));
-            }
-        }
-    }
-}
-
-namespace System.Windows
-{
-    public delegate void RoutedPropertyChangedEventHandler<T>(object sender, RoutedPropertyChangedEventArgs<T> e);
-
-    public class RoutedPropertyChangedEventArgs<T> : RoutedEventArgs
-    {
-        public RoutedPropertyChangedEventArgs(T oldValue, T newValue) { OldValue = oldValue; NewValue = newValue; }
-        public T OldValue { get; private set; }
-        public T NewValue { get; private set; }
     }
 }

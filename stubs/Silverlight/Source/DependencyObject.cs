@@ -39,16 +39,12 @@ namespace System.Windows
         private static readonly Dictionary<Type, Dictionary<string, DependencyProperty>> registry =
             new Dictionary<Type, Dictionary<string, DependencyProperty>>();
 
-        public static readonly object UnsetValue = new object();
-
         private DependencyProperty() { }
 
         internal string Name { get; private set; }
         internal Type PropertyType { get; private set; }
         internal Type OwnerType { get; private set; }
         internal PropertyMetadata Metadata { get; private set; }
-
-        public PropertyMetadata GetMetadata(Type forType) { return Metadata; }
 
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
         {
@@ -109,8 +105,6 @@ namespace System.Windows
 
         public Dispatcher Dispatcher { get { return Deployment.Current.Dispatcher; } }
 
-        public bool CheckAccess() { return Dispatcher.CheckAccess(); }
-
         public object GetValue(DependencyProperty dp)
         {
             object v;
@@ -129,27 +123,12 @@ namespace System.Windows
             return values.ContainsKey(dp);
         }
 
-        public object ReadLocalValue(DependencyProperty dp)
-        {
-            object v;
-            return values.TryGetValue(dp, out v) ? v : DependencyProperty.UnsetValue;
-        }
-
         public void SetValue(DependencyProperty dp, object value)
         {
             object old = GetValue(dp);
             values[dp] = value;
             if (!Equals(old, value))
                 OnValueChanged(dp, old, value);
-        }
-
-        public void ClearValue(DependencyProperty dp)
-        {
-            object old = GetValue(dp);
-            values.Remove(dp);
-            object now = GetValue(dp);
-            if (!Equals(old, now))
-                OnValueChanged(dp, old, now);
         }
 
         internal virtual void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)

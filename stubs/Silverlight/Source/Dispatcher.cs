@@ -1,6 +1,6 @@
 // Stand-in for Silverlight's UI thread (System.Windows.Threading): a Dispatcher whose
-// BeginInvoke queues work for the host thread, a SynchronizationContext that posts to that
-// queue, and DispatcherTimer. The host runs the queue (Silverlight.Hosting.Plugin.RunUntilIdle).
+// BeginInvoke queues work for the host thread and a SynchronizationContext that posts to that
+// queue. The host runs the queue (Silverlight.Hosting.Plugin.RunUntilIdle).
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -84,34 +84,5 @@ namespace System.Windows.Threading
         }
 
         public override SynchronizationContext CreateCopy() { return new DispatcherSynchronizationContext(dispatcher); }
-    }
-
-    /// <summary>A timer whose ticks are queued to the UI thread.</summary>
-    public class DispatcherTimer
-    {
-        private Timer timer;
-
-        public TimeSpan Interval { get; set; }
-        public bool IsEnabled { get { return timer != null; } }
-        public event EventHandler Tick;
-
-        public void Start()
-        {
-            Stop();
-            long ms = Math.Max(1, (long)Interval.TotalMilliseconds);
-            timer = new Timer(_ => Deployment.Current.Dispatcher.BeginInvoke(new Action(() =>
-            {
-                var h = Tick;
-                if (h != null && timer != null)
-                    h(this, EventArgs.Empty);
-            })), null, ms, ms);
-        }
-
-        public void Stop()
-        {
-            if (timer != null)
-                timer.Dispose();
-            timer = null;
-        }
     }
 }

@@ -110,10 +110,6 @@ namespace System.Windows.Controls
             set { SetValue(ItemsSourceProperty, value); }
         }
 
-        public DataTemplate ItemTemplate { get; set; }
-        public string DisplayMemberPath { get; set; }
-        public ItemsPanelTemplate ItemsPanel { get; set; }
-
         internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
         {
             base.OnValueChanged(dp, oldValue, newValue);
@@ -124,7 +120,9 @@ namespace System.Windows.Controls
                 observed = newValue as INotifyCollectionChanged;
                 if (observed != null)
                     observed.CollectionChanged += SourceCollectionChanged;
+                SourceReplaced = true;
                 items.Reset((IEnumerable)newValue);
+                SourceReplaced = false;
             }
         }
 
@@ -133,11 +131,14 @@ namespace System.Windows.Controls
             items.Reset(ItemsSource);
         }
 
+        /// <summary>True while the items are those of a new ItemsSource: a selection does not carry over to it.</summary>
+        internal bool SourceReplaced;
+
         internal void OnItemsChangedInternal() { OnItemsChanged(); }
 
         internal virtual void OnItemsChanged() { }
 
-        /// <summary>The text an item shows: its Content or Header when it is an item container, else DisplayMemberPath or ToString.</summary>
+        /// <summary>The text an item shows: its Content or Header when it is an item container, else ToString.</summary>
         internal string ItemText(object item)
         {
             if (item == null)
@@ -149,12 +150,6 @@ namespace System.Windows.Controls
                 if (ti != null)
                     return Convert.ToString(ti.Header);
                 return Convert.ToString(cc.Content);
-            }
-            if (!string.IsNullOrEmpty(DisplayMemberPath))
-            {
-                var p = item.GetType().GetProperty(DisplayMemberPath);
-                if (p != null)
-                    return Convert.ToString(p.GetValue(item, null));
             }
             return item.ToString();
         }
@@ -193,7 +188,7 @@ namespace System.Windows.Controls
 
         internal void ItemsChanged()
         {
-            int index = Item == null ? -1 : owner.Items.IndexOf(Item);
+            int index = Item == null || owner.SourceReplaced ? -1 : owner.Items.IndexOf(Item);
             if (index >= 0)
                 Index = index;
             else
@@ -218,14 +213,7 @@ namespace System.Windows.Controls
         }
     }
 
-    public class ComboBox : Selector
-    {
-        public bool IsDropDownOpen { get; set; }
-        public double MaxDropDownHeight { get; set; }
-        public bool IsEditable { get { return false; } }
-        public event EventHandler DropDownOpened;
-        public event EventHandler DropDownClosed;
-    }
+    public class ComboBox : Selector { }
 
     public class ListBoxItem : ContentControl
     {
@@ -233,18 +221,6 @@ namespace System.Windows.Controls
     }
 
     public class ComboBoxItem : ListBoxItem { }
-
-    public class ListBox : Selector
-    {
-        public SelectionMode SelectionMode { get; set; }
-
-        public IList SelectedItems
-        {
-            get { return SelectedItem == null ? new List<object>() : new List<object> { SelectedItem }; }
-        }
-
-        public void ScrollIntoView(object item) { }
-    }
 
     public class TabItem : ContentControl
     {
@@ -254,8 +230,6 @@ namespace System.Windows.Controls
         /// <summary>The content of a tab shows only while the tab is selected.</summary>
         internal override bool ShowsChild(UIElement child) { return IsSelected; }
     }
-
-    public enum Dock { Left = 0, Top = 1, Right = 2, Bottom = 3 }
 
     public class TabControl : ItemsControl
     {
@@ -272,8 +246,6 @@ namespace System.Windows.Controls
 
         public event SelectionChangedEventHandler SelectionChanged;
 
-        public Dock TabStripPlacement { get; set; } = Dock.Top;
-
         public int SelectedIndex
         {
             get { return selection.Index; }
@@ -284,11 +256,6 @@ namespace System.Windows.Controls
         {
             get { return selection.Item; }
             set { selection.SelectItem(value); }
-        }
-
-        public object SelectedContent
-        {
-            get { var ti = SelectedItem as TabItem; return ti == null ? SelectedItem : ti.Content; }
         }
 
         internal override void OnItemsChanged()
@@ -342,18 +309,10 @@ namespace System.Windows.Controls.Primitives
             set { selection.SelectItem(value); }
         }
 
-        public string SelectedValuePath { get; set; }
-
+        /// <summary>The selected item (no SelectedValuePath here).</summary>
         public object SelectedValue
         {
-            get
-            {
-                var item = SelectedItem;
-                if (item == null || string.IsNullOrEmpty(SelectedValuePath))
-                    return item;
-                var p = item.GetType().GetProperty(SelectedValuePath);
-                return p == null ? null : p.GetValue(item, null);
-            }
+            get { return SelectedItem; }
         }
 
         internal override void OnItemsChanged()

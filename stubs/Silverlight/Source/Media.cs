@@ -47,9 +47,6 @@ namespace System.Windows.Media
 
     public abstract class Brush : DependencyObject
     {
-        public double Opacity { get; set; } = 1.0;
-        public Transform Transform { get; set; }
-        public Transform RelativeTransform { get; set; }
     }
 
     public sealed class SolidColorBrush : Brush
@@ -59,14 +56,7 @@ namespace System.Windows.Media
         public Color Color { get; set; }
     }
 
-    public abstract class TileBrush : Brush
-    {
-        public Stretch Stretch { get; set; } = Stretch.Fill;
-        public AlignmentX AlignmentX { get; set; }
-        public AlignmentY AlignmentY { get; set; }
-    }
-
-    public sealed class ImageBrush : TileBrush
+    public sealed class ImageBrush : Brush
     {
         public ImageSource ImageSource { get; set; }
     }
@@ -91,30 +81,8 @@ namespace System.Windows.Media
         public Point EndPoint { get; set; } = new Point(1, 1);
     }
 
-    public enum Stretch { None = 0, Fill = 1, Uniform = 2, UniformToFill = 3 }
-    public enum AlignmentX { Left = 0, Center = 1, Right = 2 }
-    public enum AlignmentY { Top = 0, Center = 1, Bottom = 2 }
 
     public abstract class ImageSource : DependencyObject { }
-
-    public abstract class Transform : DependencyObject { }
-
-    public sealed class TranslateTransform : Transform
-    {
-        public double X { get; set; }
-        public double Y { get; set; }
-    }
-
-    public sealed class ScaleTransform : Transform
-    {
-        public double ScaleX { get; set; } = 1;
-        public double ScaleY { get; set; } = 1;
-    }
-
-    public sealed class RotateTransform : Transform
-    {
-        public double Angle { get; set; }
-    }
 
     public abstract class Projection : DependencyObject { }
 
@@ -126,21 +94,12 @@ namespace System.Windows.Media
         public double CenterOfRotationX { get; set; } = 0.5;
         public double CenterOfRotationY { get; set; } = 0.5;
     }
-
-    public class FontFamily
-    {
-        public FontFamily(string familyName) { Source = familyName; }
-        public string Source { get; private set; }
-        public override string ToString() { return Source; }
-    }
 }
 
 namespace System.Windows.Media.Imaging
 {
     public abstract class BitmapSource : ImageSource
     {
-        public int PixelWidth { get; protected set; }
-        public int PixelHeight { get; protected set; }
     }
 
     /// <summary>An image by URI; nothing is downloaded or decoded.</summary>
@@ -161,13 +120,5 @@ namespace System.Windows.Media.Effects
     {
         public double BlurRadius { get; set; } = 5;
         public Color Color { get; set; }
-        public double Direction { get; set; } = 315;
-        public double Opacity { get; set; } = 1;
-        public double ShadowDepth { get; set; } = 5;
-    }
-
-    public sealed class BlurEffect : Effect
-    {
-        public double Radius { get; set; } = 5;
     }
 }

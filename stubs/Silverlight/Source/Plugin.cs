@@ -186,16 +186,6 @@ namespace Silverlight.Hosting
         {
             while (ex is System.Reflection.TargetInvocationException && ex.InnerException != null)
                 ex = ex.InnerException;
-            var app = Application.Current;
-            try
-            {
-                if (app != null && app.RaiseUnhandledException(ex))
-                    return;
-            }
-            catch (Exception inner)
-            {
-                ex = inner;
-            }
             Write("Unhandled: " + Describe(ex));
         }
 
@@ -315,11 +305,7 @@ namespace Silverlight.Hosting
 
         public static void LeftButtonDown(UIElement element, double x, double y)
         {
-            Guard(() =>
-            {
-                element.RaiseMouseLeftButtonDown(new MouseButtonEventArgs(new Point(x, y)));
-                element.RaiseMouseLeftButtonUp(new MouseButtonEventArgs(new Point(x, y)));
-            });
+            Guard(() => element.RaiseMouseLeftButtonDown(new MouseButtonEventArgs(new Point(x, y))));
         }
 
         /// <summary>Gives a control the keyboard focus (GotFocus, and LostFocus on the one that had it).</summary>

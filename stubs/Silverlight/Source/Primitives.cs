@@ -1,5 +1,5 @@
 // Stand-in for Silverlight's geometry value types (System.Windows): Point, Size, Rect,
-// Thickness, CornerRadius, GridLength, Duration.
+// Thickness, CornerRadius, GridLength.
 using System;
 using System.Globalization;
 
@@ -103,12 +103,5 @@ namespace System.Windows
         public bool IsAuto { get { return GridUnitType == GridUnitType.Auto; } }
         public bool IsStar { get { return GridUnitType == GridUnitType.Star; } }
         public bool IsAbsolute { get { return GridUnitType == GridUnitType.Pixel; } }
-    }
-
-    public struct Duration
-    {
-        public Duration(TimeSpan timeSpan) { TimeSpan = timeSpan; }
-        public TimeSpan TimeSpan { get; private set; }
-        public bool HasTimeSpan { get { return true; } }
     }
 }

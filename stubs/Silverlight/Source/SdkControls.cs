@@ -13,13 +13,7 @@ using System.Windows.Data;
 
 namespace System.Windows.Controls
 {
-    public class Label : ContentControl
-    {
-        public bool IsRequired { get; set; }
-        public FrameworkElement Target { get; set; }
-    }
-
-    public enum DatePickerFormat { Long = 0, Short = 1 }
+    public class Label : ContentControl { }
 
     public class DatePicker : Control
     {
@@ -32,16 +26,10 @@ namespace System.Windows.Controls
             set { SetValue(SelectedDateProperty, value); }
         }
 
-        public DatePickerFormat SelectedDateFormat { get; set; } = DatePickerFormat.Short;
-        public DateTime DisplayDate { get; set; } = DateTime.Today;
-        public DateTime? DisplayDateStart { get; set; }
-        public DateTime? DisplayDateEnd { get; set; }
-        public bool IsDropDownOpen { get; set; }
-        public bool IsTodayHighlighted { get; set; } = true;
 
         public event EventHandler<SelectionChangedEventArgs> SelectedDateChanged;
 
-        /// <summary>The date as the picker shows it, in the culture's short (or long) date format.</summary>
+        /// <summary>The date as the picker shows it, in the culture's short date format.</summary>
         public string Text
         {
             get
@@ -49,7 +37,7 @@ namespace System.Windows.Controls
                 var d = SelectedDate;
                 if (d == null)
                     return "";
-                return SelectedDateFormat == DatePickerFormat.Short ? d.Value.ToString("d", CultureInfo.CurrentCulture) : d.Value.ToString("D", CultureInfo.CurrentCulture);
+                return d.Value.ToString("d", CultureInfo.CurrentCulture);
             }
             set
             {
@@ -63,8 +51,6 @@ namespace System.Windows.Controls
             base.OnValueChanged(dp, oldValue, newValue);
             if (dp == SelectedDateProperty)
             {
-                if (newValue != null)
-                    DisplayDate = ((DateTime?)newValue).Value;
                 var h = SelectedDateChanged;
                 if (h != null)
                     h(this, new SelectionChangedEventArgs(oldValue == null ? new List<object>() : new List<object> { oldValue },
@@ -73,9 +59,7 @@ namespace System.Windows.Controls
         }
     }
 
-    public enum CalendarSelectionMode { SingleDate = 0, SingleRange = 1, MultipleRange = 2, None = 3 }
 
-    public enum CalendarMode { Month = 0, Year = 1, Decade = 2 }
 
     public sealed class SelectedDatesCollection : ObservableCollection<DateTime>
     {
@@ -94,15 +78,12 @@ namespace System.Windows.Controls
         {
             selectedDates.CollectionChanged += (s, e) =>
             {
-                if (!syncing)
-                {
-                    syncing = true;
-                    SelectedDate = selectedDates.Count == 0 ? (DateTime?)null : selectedDates[0];
-                    syncing = false;
-                }
-                var h = SelectedDatesChanged;
-                if (h != null)
-                    h(this, new SelectionChangedEventArgs(e.OldItems ?? new List<object>(), e.NewItems ?? new List<object>()) { OriginalSource = this });
+                if (syncing)
+                    return;
+                syncing = true;
+                SelectedDate = selectedDates.Count == 0 ? (DateTime?)null : selectedDates[0];
+                syncing = false;
+                RaiseSelectedDatesChanged(e.OldItems ?? new List<object>(), e.NewItems ?? new List<object>());
             };
         }
 
@@ -114,12 +95,6 @@ namespace System.Windows.Controls
 
         public SelectedDatesCollection SelectedDates { get { return selectedDates; } }
 
-        public CalendarSelectionMode SelectionMode { get; set; }
-        public CalendarMode DisplayMode { get; set; }
-        public DateTime DisplayDate { get; set; } = DateTime.Today;
-        public DateTime? DisplayDateStart { get; set; }
-        public DateTime? DisplayDateEnd { get; set; }
-        public bool IsTodayHighlighted { get; set; } = true;
 
         public event EventHandler<SelectionChangedEventArgs> SelectedDatesChanged;
 
@@ -130,50 +105,31 @@ namespace System.Windows.Controls
             {
                 syncing = true;
                 // the one selected date replaces the old selection
-                if (selectedDates.Count > 0)
-                    selectedDates.Clear();
+                var removed = selectedDates.Cast<object>().ToList();
+                selectedDates.Clear();
                 if (newValue != null)
-                {
-                    DisplayDate = ((DateTime?)newValue).Value;
                     selectedDates.Add(((DateTime?)newValue).Value);
-                }
                 syncing = false;
+                RaiseSelectedDatesChanged(removed, newValue == null ? new List<object>() : new List<object> { newValue });
             }
+        }
+
+        private void RaiseSelectedDatesChanged(IList removed, IList added)
+        {
+            var h = SelectedDatesChanged;
+            if (h != null)
+                h(this, new SelectionChangedEventArgs(removed, added) { OriginalSource = this });
         }
     }
 
-    public enum DataGridHeadersVisibility { None = 0, Column = 1, Row = 2, All = 3 }
 
-    public enum DataGridGridLinesVisibility { None = 0, Horizontal = 1, Vertical = 2, All = 3 }
 
-    public enum DataGridSelectionMode { Extended = 0, Single = 1 }
 
-    public enum DataGridLengthUnitType { Auto = 0, Pixel = 1, SizeToCells = 2, SizeToHeader = 3, Star = 4 }
-
-    public struct DataGridLength
-    {
-        public DataGridLength(double value) : this(value, DataGridLengthUnitType.Pixel) { }
-        public DataGridLength(double value, DataGridLengthUnitType type) { Value = value; UnitType = type; }
-        public double Value { get; private set; }
-        public DataGridLengthUnitType UnitType { get; private set; }
-        public static DataGridLength Auto { get { return new DataGridLength(1, DataGridLengthUnitType.Auto); } }
-    }
 
     public abstract class DataGridColumn : DependencyObject
     {
         public object Header { get; set; }
-        public Visibility Visibility { get; set; }
         public bool IsReadOnly { get; set; }
-        public bool CanUserSort { get; set; } = true;
-        public bool CanUserResize { get; set; } = true;
-        public bool CanUserReorder { get; set; } = true;
-        public string SortMemberPath { get; set; }
-        public int DisplayIndex { get; set; }
-        public DataGridLength Width { get; set; } = DataGridLength.Auto;
-        public double MinWidth { get; set; }
-        public double MaxWidth { get; set; } = double.PositiveInfinity;
-        public Style HeaderStyle { get; set; }
-        public Style CellStyle { get; set; }
 
         /// <summary>Builds the element a row shows for this column.</summary>
         internal abstract FrameworkElement CreateCell();
@@ -182,14 +138,10 @@ namespace System.Windows.Controls
     public abstract class DataGridBoundColumn : DataGridColumn
     {
         public Binding Binding { get; set; }
-        public Style ElementStyle { get; set; }
-        public Style EditingElementStyle { get; set; }
     }
 
     public class DataGridTextColumn : DataGridBoundColumn
     {
-        public double FontSize { get; set; }
-        public Media.Brush Foreground { get; set; }
 
         internal override FrameworkElement CreateCell()
         {
@@ -200,21 +152,9 @@ namespace System.Windows.Controls
         }
     }
 
-    public class DataGridCheckBoxColumn : DataGridBoundColumn
-    {
-        internal override FrameworkElement CreateCell()
-        {
-            var cb = new CheckBox { IsEnabled = false };
-            if (Binding != null)
-                cb.SetBinding(Primitives.ToggleButton.IsCheckedProperty, Binding);
-            return cb;
-        }
-    }
-
     public class DataGridTemplateColumn : DataGridColumn
     {
         public DataTemplate CellTemplate { get; set; }
-        public DataTemplate CellEditingTemplate { get; set; }
 
         internal override FrameworkElement CreateCell()
         {
@@ -226,19 +166,8 @@ namespace System.Windows.Controls
     public class DataGridRow : Control
     {
         internal readonly List<FrameworkElement> Cells = new List<FrameworkElement>();
-        internal DataGrid Owner;
-
-        public object Item { get { return DataContext; } }
-
-        public int GetIndex() { return Owner == null ? -1 : Owner.Rows.IndexOf(this); }
 
         internal override IEnumerable<UIElement> TreeChildren { get { return Cells.Where(c => c != null); } }
-    }
-
-    public class DataGridRowEventArgs : EventArgs
-    {
-        public DataGridRowEventArgs(DataGridRow dataGridRow) { Row = dataGridRow; }
-        public DataGridRow Row { get; private set; }
     }
 
     public class DataGrid : Control
@@ -280,30 +209,10 @@ namespace System.Windows.Controls
             set { Select(value); }
         }
 
-        public IList SelectedItems
-        {
-            get { return SelectedItem == null ? new List<object>() : new List<object> { SelectedItem }; }
-        }
-
-        public bool AutoGenerateColumns { get; set; } = true;
         public bool IsReadOnly { get; set; }
-        public DataGridHeadersVisibility HeadersVisibility { get; set; }
-        public DataGridGridLinesVisibility GridLinesVisibility { get; set; }
-        public DataGridSelectionMode SelectionMode { get; set; }
-        public double RowHeight { get; set; }
-        public double ColumnHeaderHeight { get; set; }
-        public DataGridLength ColumnWidth { get; set; }
-        public bool CanUserSortColumns { get; set; } = true;
-        public bool CanUserResizeColumns { get; set; } = true;
-        public bool CanUserReorderColumns { get; set; } = true;
-        public Media.Brush RowBackground { get; set; }
-        public Media.Brush AlternatingRowBackground { get; set; }
-        public DataGridColumn CurrentColumn { get; set; }
 
         public event SelectionChangedEventHandler SelectionChanged;
-        public event EventHandler<DataGridRowEventArgs> LoadingRow;
 
-        public void ScrollIntoView(object item, DataGridColumn column) { }
 
         internal override void OnValueChanged(DependencyProperty dp, object oldValue, object newValue)
         {
@@ -359,11 +268,9 @@ namespace System.Windows.Controls
             if (source != null)
             {
                 var cols = columns.ToList();
-                if (cols.Count == 0 && AutoGenerateColumns)
-                    cols = AutoColumns(source);
                 foreach (var item in source)
                 {
-                    var row = new DataGridRow { Owner = this, DataContext = item };
+                    var row = new DataGridRow { DataContext = item };
                     foreach (var col in cols)
                     {
                         var cell = col.CreateCell();
@@ -372,36 +279,15 @@ namespace System.Windows.Controls
                     }
                     Rows.Add(row);
                     AttachChild(row);
-                    var h = LoadingRow;
-                    if (h != null)
-                        h(this, new DataGridRowEventArgs(row));
                 }
             }
             int index = selected == null ? -1 : Rows.FindIndex(r => Equals(r.DataContext, selected));
             Select(index);
         }
 
-        private static List<DataGridColumn> AutoColumns(IEnumerable source)
-        {
-            var first = source.Cast<object>().FirstOrDefault(o => o != null);
-            var cols = new List<DataGridColumn>();
-            if (first == null || first is string)
-                return cols;
-            foreach (var p in first.GetType().GetProperties())
-                if (p.GetIndexParameters().Length == 0)
-                    cols.Add(new DataGridTextColumn { Header = p.Name, Binding = new Binding(p.Name) });
-            return cols;
-        }
-
-        internal IEnumerable<object> HeaderTexts
-        {
-            get { return columns.Select(c => c.Header); }
-        }
-
         internal override IEnumerable<UIElement> TreeChildren { get { return Rows; } }
     }
 
-    public enum PagerDisplayMode { FirstLastNumeric = 0, FirstLastPreviousNext = 1, FirstLastPreviousNextNumeric = 2, Numeric = 3, PreviousNext = 4, PreviousNextNumeric = 5 }
 
     public class DataPager : Control
     {
@@ -474,13 +360,8 @@ namespace System.Windows.Controls
             get { return pageSize <= 0 ? (source == null ? 0 : 1) : (ItemCount + pageSize - 1) / pageSize; }
         }
 
-        public PagerDisplayMode DisplayMode { get; set; }
-        public int NumericButtonCount { get; set; } = 5;
-        public bool AutoEllipsis { get; set; }
-        public bool IsTotalItemCountFixed { get; set; }
 
         public event EventHandler<EventArgs> PageIndexChanged;
-        public event EventHandler<CancelEventArgs> PageIndexChanging;
     }
 }
 

@@ -20,9 +20,7 @@ namespace System.Windows
 
     public enum TextWrapping { Wrap = 1, NoWrap = 2 }
 
-    public enum TextAlignment { Center = 0, Left = 1, Right = 2, Justify = 3 }
 
-    public enum FlowDirection { LeftToRight = 0, RightToLeft = 1 }
 
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
 
@@ -35,8 +33,6 @@ namespace System.Windows
     {
         public static readonly DependencyProperty VisibilityProperty =
             DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement), new PropertyMetadata(Visibility.Visible));
-        public static readonly DependencyProperty OpacityProperty =
-            DependencyProperty.Register("Opacity", typeof(double), typeof(UIElement), new PropertyMetadata(1.0));
 
         public Visibility Visibility
         {
@@ -44,31 +40,11 @@ namespace System.Windows
             set { SetValue(VisibilityProperty, value); }
         }
 
-        public double Opacity
-        {
-            get { return (double)GetValue(OpacityProperty); }
-            set { SetValue(OpacityProperty, value); }
-        }
-
-        public bool IsHitTestVisible { get; set; } = true;
         public Projection Projection { get; set; }
         public Effect Effect { get; set; }
-        public Transform RenderTransform { get; set; }
-        public Point RenderTransformOrigin { get; set; }
-        public bool AllowDrop { get; set; }
-        public bool UseLayoutRounding { get; set; }
-        public Size DesiredSize { get { return new Size(); } }
-        public Size RenderSize { get { return new Size(); } }
 
         public event MouseButtonEventHandler MouseLeftButtonDown;
-        public event MouseButtonEventHandler MouseLeftButtonUp;
         public event MouseButtonEventHandler MouseRightButtonDown;
-        public event MouseButtonEventHandler MouseRightButtonUp;
-        public event MouseEventHandler MouseMove;
-        public event MouseEventHandler MouseEnter;
-        public event MouseEventHandler MouseLeave;
-        public event KeyEventHandler KeyDown;
-        public event KeyEventHandler KeyUp;
         public event RoutedEventHandler GotFocus;
         public event RoutedEventHandler LostFocus;
 
@@ -78,15 +54,9 @@ namespace System.Windows
         /// <summary>The children in the element tree.</summary>
         internal virtual IEnumerable<UIElement> TreeChildren { get { return Enumerable.Empty<UIElement>(); } }
 
-        public void UpdateLayout() { }
-        public void InvalidateArrange() { }
-        public void InvalidateMeasure() { }
 
-        public bool CaptureMouse() { return true; }
-        public void ReleaseMouseCapture() { }
 
         internal void RaiseMouseLeftButtonDown(MouseButtonEventArgs e) { Bubble(el => el.MouseLeftButtonDown, e); }
-        internal void RaiseMouseLeftButtonUp(MouseButtonEventArgs e) { Bubble(el => el.MouseLeftButtonUp, e); }
         internal void RaiseMouseRightButtonDown(MouseButtonEventArgs e) { Bubble(el => el.MouseRightButtonDown, e); }
 
         private void Bubble(Func<UIElement, MouseButtonEventHandler> handlerOf, MouseButtonEventArgs e)
@@ -100,11 +70,6 @@ namespace System.Windows
             }
         }
 
-        internal void RaiseMouseEnter(MouseEventArgs e) { var h = MouseEnter; if (h != null) h(this, e); }
-        internal void RaiseMouseLeave(MouseEventArgs e) { var h = MouseLeave; if (h != null) h(this, e); }
-        internal void RaiseMouseMove(MouseEventArgs e) { var h = MouseMove; if (h != null) h(this, e); }
-        internal void RaiseKeyDown(KeyEventArgs e) { var h = KeyDown; if (h != null) h(this, e); }
-        internal void RaiseKeyUp(KeyEventArgs e) { var h = KeyUp; if (h != null) h(this, e); }
 
         internal void RaiseGotFocus()
         {
@@ -232,19 +197,10 @@ namespace System.Windows
             set { SetValue(HeightProperty, value); }
         }
 
-        public double MinWidth { get; set; }
-        public double MinHeight { get; set; }
-        public double MaxWidth { get; set; } = double.PositiveInfinity;
-        public double MaxHeight { get; set; } = double.PositiveInfinity;
-        public double ActualWidth { get { return double.IsNaN(Width) ? 0 : Width; } }
-        public double ActualHeight { get { return double.IsNaN(Height) ? 0 : Height; } }
         public Thickness Margin { get; set; }
         public HorizontalAlignment HorizontalAlignment { get; set; } = HorizontalAlignment.Stretch;
         public VerticalAlignment VerticalAlignment { get; set; } = VerticalAlignment.Stretch;
         public Style Style { get; set; }
-        public Cursor Cursor { get; set; }
-        public FlowDirection FlowDirection { get; set; }
-        public string Language { get; set; }
 
         private ResourceDictionary resources;
         public ResourceDictionary Resources
@@ -256,9 +212,6 @@ namespace System.Windows
         public DependencyObject Parent { get { return TreeParent; } }
 
         public event RoutedEventHandler Loaded;
-        public event RoutedEventHandler Unloaded;
-        public event EventHandler LayoutUpdated;
-        public event SizeChangedEventHandler SizeChanged;
         public event EventHandler<ValidationErrorEventArgs> BindingValidationError;
 
         internal override object GetDefaultValue(DependencyProperty dp)
@@ -321,11 +274,6 @@ namespace System.Windows
             return expr;
         }
 
-        public BindingExpression GetBindingExpression(DependencyProperty dp)
-        {
-            return Bindings.FirstOrDefault(b => b.TargetProperty == dp);
-        }
-
         /// <summary>
         /// Finds an element by x:Name in the namescope this element belongs to: the nearest
         /// element upwards that roots a namescope (a page or window loaded from its XAML).
@@ -383,24 +331,9 @@ namespace System.Windows
             }));
         }
 
-        internal void RaiseSizeChanged()
-        {
-            var h = SizeChanged;
-            if (h != null)
-                h(this, new SizeChangedEventArgs());
-        }
-
         public override string ToString()
         {
             return GetType().FullName;
         }
-    }
-
-    public delegate void SizeChangedEventHandler(object sender, SizeChangedEventArgs e);
-
-    public class SizeChangedEventArgs : RoutedEventArgs
-    {
-        public Size NewSize { get; internal set; }
-        public Size PreviousSize { get; internal set; }
     }
 }

@@ -14,12 +14,8 @@ namespace System.Windows.Controls
         private bool? dialogResult;
 
         public object Title { get; set; }
-        public bool HasCloseButton { get; set; } = true;
-        public Media.Brush OverlayBrush { get; set; }
-        public double OverlayOpacity { get; set; }
 
         public event EventHandler Closed;
-        public event EventHandler<CancelEventArgs> Closing;
 
         public bool? DialogResult
         {
@@ -42,14 +38,6 @@ namespace System.Windows.Controls
         {
             if (!Plugin.IsOpen(this))
                 return;
-            var closing = Closing;
-            if (closing != null)
-            {
-                var e = new CancelEventArgs();
-                closing(this, e);
-                if (e.Cancel)
-                    return;
-            }
             Plugin.CloseWindow(this);
             var h = Closed;
             if (h != null)
@@ -79,9 +67,6 @@ namespace System.Windows.Controls.Primitives
         public double HorizontalOffset { get; set; }
         public double VerticalOffset { get; set; }
 
-        public event EventHandler Opened;
-        public event EventHandler Closed;
-
         public bool IsOpen
         {
             get { return isOpen; }
@@ -94,17 +79,9 @@ namespace System.Windows.Controls.Primitives
                 {
                     Plugin.OpenPopup(this);
                     FrameworkElement.ScheduleLoaded(this);
-                    var h = Opened;
-                    if (h != null)
-                        h(this, EventArgs.Empty);
                 }
                 else
-                {
                     Plugin.ClosePopup(this);
-                    var h = Closed;
-                    if (h != null)
-                        h(this, EventArgs.Empty);
-                }
             }
         }
 

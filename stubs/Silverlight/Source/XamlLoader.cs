@@ -50,15 +50,6 @@ namespace System.Windows.Markup
         public string ClrNamespace { get; private set; }
         public string AssemblyName { get; set; }
     }
-
-    public static class XamlReader
-    {
-        /// <summary>Builds the tree of a XAML text (no component: events are not wired).</summary>
-        public static object Load(string xaml)
-        {
-            return Silverlight.Hosting.XamlLoader.LoadString(xaml);
-        }
-    }
 }
 
 namespace Silverlight.Hosting
@@ -122,18 +113,6 @@ namespace Silverlight.Hosting
                 fe.NameScope = ctx.Scope;
             Populate(component, doc.Root, ctx);
             Finish(ctx);
-        }
-
-        internal static object LoadString(string xaml)
-        {
-            var doc = XDocument.Parse(xaml);
-            var ctx = new Context { Source = "XamlReader.Load", Scope = new Dictionary<string, object>() };
-            var obj = Build(doc.Root, ctx);
-            var fe = obj as FrameworkElement;
-            if (fe != null)
-                fe.NameScope = ctx.Scope;
-            Finish(ctx);
-            return obj;
         }
 
         internal static DependencyObject BuildTemplate(FrameworkTemplate template)
@@ -715,29 +694,12 @@ namespace Silverlight.Hosting
                     else
                         result = new GridLength(double.Parse(s, inv));
                 }
-                else if (under == typeof(DataGridLength))
-                {
-                    if (s == "Auto")
-                        result = DataGridLength.Auto;
-                    else if (s.EndsWith("*"))
-                        result = new DataGridLength(s == "*" ? 1 : double.Parse(s.TrimEnd('*'), inv), DataGridLengthUnitType.Star);
-                    else if (s == "SizeToCells" || s == "SizeToHeader")
-                        result = new DataGridLength(1, (DataGridLengthUnitType)Enum.Parse(typeof(DataGridLengthUnitType), s));
-                    else
-                        result = new DataGridLength(double.Parse(s, inv));
-                }
                 else if (under == typeof(Color))
                     result = ParseColor(s);
                 else if (typeof(Brush).IsAssignableFrom(under))
                     result = new SolidColorBrush(ParseColor(s));
                 else if (typeof(ImageSource).IsAssignableFrom(under))
                     result = new BitmapImage(new Uri(s, UriKind.RelativeOrAbsolute));
-                else if (under == typeof(FontFamily))
-                    result = new FontFamily(s);
-                else if (under == typeof(FontWeight))
-                    result = s == "Bold" ? FontWeights.Bold : FontWeights.Normal;
-                else if (under == typeof(FontStyle))
-                    result = s == "Italic" ? FontStyles.Italic : FontStyles.Normal;
                 else if (under == typeof(Type))
                 {
                     string n = s.Replace("x:Type", "").Trim('{', '}', ' ');
