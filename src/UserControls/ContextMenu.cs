@@ -22,6 +22,7 @@ namespace IxteVel.UserControls
 
             Canvas outside = new Canvas()
             {
+                Name = "outside",
                 Background = new SolidColorBrush(Colors.Transparent),
                 Width = Application.Current.Host.Content.ActualWidth,
                 Height = Application.Current.Host.Content.ActualHeight

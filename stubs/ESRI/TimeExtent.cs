@@ -11,5 +11,10 @@ namespace ESRI.ArcGIS.Client
 
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
+
+        public override string ToString()
+        {
+            return Start.ToString("s") + "/" + End.ToString("s");
+        }
     }
 }

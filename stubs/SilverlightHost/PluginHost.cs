@@ -34,7 +34,7 @@ namespace Silverlight.Hosting
         ///   type NAME TEXT          TextBox.Text, PasswordBox.Password, DatePicker.Text
         ///   click NAME|TEXT         a button, link, check box, tab or combo box item; elsewhere in a control: focus
         ///   pick NAME INDEX|DATE    SelectedIndex (ComboBox, DataGrid, TabControl), PageIndex (DataPager),
-        ///                           SelectedDate (DatePicker, Calendar), Value (Slider)
+        ///                           SelectedDate (DatePicker, Calendar), Value (Slider; TimeSlider: its interval INDEX)
         ///   check NAME true|false   a check box or radio button, clicked when it is not so yet
         ///   answer ok|cancel        the answer of the next OK/Cancel message box
         ///   draw X Y [X Y ...]      map points for the active Draw of the map
@@ -272,11 +272,12 @@ namespace Silverlight.Hosting
             SelectRowOf(el);
             if (!(el is ButtonBase || el is TabItem || el is ListBoxItem))
             {
-                // a click elsewhere in a control (a text box, a calendar) gives it the focus
+                // a click elsewhere in a control (a text box, a calendar) gives it the focus; on
+                // anything else it presses the left mouse button there
                 if (el is Control)
                     Plugin.Focus((Control)el);
                 else
-                    Line("error: " + el.GetType().Name + " " + nameOrText + " cannot be clicked");
+                    Plugin.LeftButtonDown(el, 0, 0);
                 return;
             }
             Plugin.Click(el);
@@ -345,6 +346,15 @@ namespace Silverlight.Hosting
                 double v;
                 if (!double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out v)) { Line("error: pick " + name + " needs a number"); return; }
                 Plugin.Guard(() => slider.Value = v);
+                return;
+            }
+            var timeSlider = el as ESRI.ArcGIS.Client.Toolkit.TimeSlider;
+            if (timeSlider != null)
+            {
+                // interval INDEX runs from stop INDEX to the next stop
+                var stops = (timeSlider.Intervals ?? Enumerable.Empty<DateTime>()).ToList();
+                if (!isIndex || index < 0 || index + 1 >= stops.Count) { Line("error: " + name + " has no interval " + value + " (" + Math.Max(stops.Count - 1, 0) + ")"); return; }
+                Plugin.Guard(() => timeSlider.Value = new ESRI.ArcGIS.Client.TimeExtent(stops[index], stops[index + 1]));
                 return;
             }
             Line("error: cannot pick in " + el.GetType().Name + " " + name);
@@ -565,6 +575,16 @@ namespace Silverlight.Hosting
             if (pager != null) { parts.Add("Page=" + (pager.PageIndex + 1) + "/" + pager.PageCount + " Items=" + pager.ItemCount); hasText = true; }
             var slider = el as Slider;
             if (slider != null) parts.Add("Value=" + slider.Value.ToString(CultureInfo.InvariantCulture));
+            var timeSlider = el as ESRI.ArcGIS.Client.Toolkit.TimeSlider;
+            if (timeSlider != null) parts.Add("Value=" + timeSlider.Value);
+            var map = el as ESRI.ArcGIS.Client.Map;
+            if (map != null)
+            {
+                parts.Add("Extent=" + map.Extent);
+                parts.Add("TimeExtent=" + map.TimeExtent);
+                foreach (var layer in map.Layers.OfType<ESRI.ArcGIS.Client.GraphicsLayer>())
+                    parts.Add(layer.ID + ".Selected=" + layer.SelectedGraphics.Count());
+            }
             var grid = el as DataGrid;
             if (grid != null)
             {

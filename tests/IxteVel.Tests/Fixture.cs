@@ -98,9 +98,15 @@ namespace IxteVel.Tests
         {
             Db = backend;
             Db.Reset();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            host = PluginProcess.Start(Path.Combine(dir, "SilverlightHost.exe"), Path.Combine(dir, "ServiceReferences.ClientConfig"));
+            host = OpenPage();
             Opened = host.StartOutput;
+        }
+
+        /// <summary>Opens the page in another host process (another browser window on the same services).</summary>
+        protected static PluginProcess OpenPage()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            return PluginProcess.Start(Path.Combine(dir, "SilverlightHost.exe"), Path.Combine(dir, "ServiceReferences.ClientConfig"));
         }
 
         /// <summary>Runs the commands one after the other and returns all they wrote.</summary>
