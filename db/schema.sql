@@ -4,7 +4,8 @@
 -- schema); every connection runs SET sql_mode='ORACLE', as this file does.
 -- Loaded once into a fresh data directory by db/mariadb.sh.
 --
--- Seed users: admin / admin123 (role 1, 管理员, active), zhangsan / 123456 (pending approval).
+-- Seed users: admin / admin123 (role 1, 管理员, active), zhangsan / 123456 (pending approval),
+-- lisi / 123456 (role 2, active: only 遥感任务数据下载).
 
 SET sql_mode='ORACLE';
 SET NAMES utf8mb4;
@@ -47,11 +48,13 @@ CREATE TABLE USERMANAGE."tab_RolePrivlege" (
 
 INSERT INTO USERMANAGE."tab_Role" VALUES
 ('管理员', '系统管理员，管理用户、角色与权限', 1),
-('普通用户', '浏览与下载遥感任务数据', 2);
+('普通用户', '浏览与下载遥感任务数据', 2),
+('审核员', '审核遥感任务数据', 4);          -- no role 3 (deleted): a role's place in a list is not its RoleID
 
 INSERT INTO USERMANAGE."tab_User" VALUES
 (1, 'admin', 'admin123', 'action', 1, '系统管理员', '管理员', '信息中心', '男', '0574-87654321'),
-(2, 'zhangsan', '123456', 'banned', 2, '新注册用户', '张三', '监测科', '男', '13800000000');
+(2, 'zhangsan', '123456', 'banned', 2, '新注册用户', '张三', '监测科', '男', '13800000000'),
+(3, 'lisi', '123456', 'action', 2, '数据下载用户', '李四', '监测科', '女', '13900000000');
 
 INSERT INTO USERMANAGE."tab_Privlege" VALUES
 ('遥感任务数据修改', '修改遥感任务项目及更新任务数据', 1),
@@ -62,7 +65,8 @@ INSERT INTO USERMANAGE."tab_Privlege" VALUES
 
 INSERT INTO USERMANAGE."tab_RolePrivlege" VALUES
 (1, 1, 1), (2, 2, 1), (3, 3, 1), (4, 4, 1), (5, 5, 1),
-(6, 5, 2);
+(6, 5, 2),
+(7, 1, 4);
 
 -- ---------------------------------------------------------------- METADATA
 
