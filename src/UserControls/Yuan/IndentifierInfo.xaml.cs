@@ -81,7 +81,7 @@ namespace IxteVel.UserControls.Yuan
             if (TypeName == "" || TypeName==" ")
                 return;
             SQLTEXT sqlText = new SQLTEXT();
-            string strSql = sqlText.GetDataTypeDescr(TypeName);
+            string strSql = sqlText.GetDataTypeByName(TypeName);
             DALNORELServiceClient DALNORELClient = new DALNORELServiceClient();
             DALNORELClient.ExcuteSelectCompleted += (S, E) =>
             {
@@ -91,7 +91,8 @@ namespace IxteVel.UserControls.Yuan
                 }
                 else
                 {
-                    YuanMain.indentiferInfo.txt_TypeDescr.Text = E.Result[0][0];
+                    YuanMain.dataType_Id = int.Parse(E.Result[0][0]);
+                    YuanMain.indentiferInfo.txt_TypeDescr.Text = E.Result[0][2];
                 }
             };
             DALNORELClient.ExcuteSelectAsync(strSql);

@@ -456,7 +456,7 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void cldSXiugaiTimeStart_LostFocus(object sender, RoutedEventArgs e)
         {
-            this.cldSXiugaiTimeStart.Visibility = Visibility.Collapsed;
+            this.stpSXiugaiTimeStart.Visibility = Visibility.Collapsed;
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void cldSXiugaiTimeEnd_LostFocus(object sender, RoutedEventArgs e)
         {
-            this.cldSXiugaiTimeEnd.Visibility = Visibility.Collapsed;
+            this.stpSXiugaiTimeEnd.Visibility = Visibility.Collapsed;
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void cldSFaxingTimeStart_LostFocus(object sender, RoutedEventArgs e)
         {
-            this.cldSFaxingTimeStart.Visibility = Visibility.Collapsed;
+            this.stpSFaxingTimeStart.Visibility = Visibility.Collapsed;
         }
 
         /// <summary>
@@ -480,7 +480,7 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void cldSFaxingTimeEnd_LostFocus(object sender, RoutedEventArgs e)
         {
-            this.cldSFaxingTimeEnd.Visibility = Visibility.Collapsed;
+            this.stpSFaxingTimeEnd.Visibility = Visibility.Collapsed;
         }
 
         /// <summary>
