@@ -775,7 +775,10 @@ namespace IxteVel.DALNORELService {
         }
         
         protected override DALNORELService CreateChannel() {
-            return new DALNORELServiceClientChannel(this);
+            DALNORELServiceClientChannel channel = new DALNORELServiceClientChannel(this);
+            // opened here, once: Mono opens it in each call's pool thread, and two calls in a row race
+            ((System.ServiceModel.ICommunicationObject)(channel)).Open();
+            return channel;
         }
         
         private class DALNORELServiceClientChannel : System.ServiceModel.ClientBase<DALNORELService>.ChannelBase<DALNORELService>, DALNORELService {
