@@ -56,18 +56,6 @@ namespace Silverlight.Hosting
 {
     internal static class XamlLoader
     {
-        private const string XamlNs = "http://schemas.microsoft.com/winfx/2006/xaml";
-        private const string EsriNs = "http://schemas.esri.com/arcgis/client/2009";
-
-        private static readonly HashSet<string> PresentationNamespaces = new HashSet<string>
-        {
-            "http://schemas.microsoft.com/winfx/2006/xaml/presentation",
-            "http://schemas.microsoft.com/winfx/2006/xaml/presentation/sdk",
-            "http://schemas.microsoft.com/winfx/2006/xaml/presentation/toolkit",
-            "http://schemas.microsoft.com/netfx/2009/xaml/presentation",
-            "http://schemas.microsoft.com/client/2007",
-        };
-
         private static readonly string[] ContentNames = { "Content", "Children", "Items", "Child", "GradientStops", "Setters", "Blocks", "Inlines" };
 
         private static Dictionary<string, Type> presentationTypes;
@@ -171,7 +159,7 @@ namespace Silverlight.Hosting
                 {
                     if (child.Name.LocalName.Contains('.'))
                         SetPropertyElement(obj, child, ctx);
-                    else if (child.Name.NamespaceName == XamlNs)
+                    else if (child.Name.NamespaceName == XamlNamespaces.Xaml)
                         continue; // x:Code and the like
                     else
                         AddContent(obj, Build(child, ctx), child, ctx);
@@ -198,7 +186,7 @@ namespace Silverlight.Hosting
                     continue;
                 string ns = attr.Name.NamespaceName;
                 string name = attr.Name.LocalName;
-                if (ns == XamlNs)
+                if (ns == XamlNamespaces.Xaml)
                 {
                     if (name == "Name")
                         RegisterName(obj, attr.Value, ctx);
@@ -368,7 +356,7 @@ namespace Silverlight.Hosting
 
         private static object ResourceKey(object item, XElement xe)
         {
-            var key = xe.Attribute(XName.Get("Key", XamlNs)) ?? xe.Attribute(XName.Get("Name", XamlNs));
+            var key = xe.Attribute(XName.Get("Key", XamlNamespaces.Xaml)) ?? xe.Attribute(XName.Get("Name", XamlNamespaces.Xaml));
             if (key != null)
                 return key.Value;
             var style = item as Style;
@@ -457,11 +445,11 @@ namespace Silverlight.Hosting
                     clrNs = clrNs.Substring(0, semi);
                 t = FindType(clrNs + "." + local);
             }
-            else if (PresentationNamespaces.Contains(ns))
+            else if (XamlNamespaces.Presentation.Contains(ns))
             {
                 PresentationTypes().TryGetValue(local, out t);
             }
-            else if (ns == EsriNs)
+            else if (ns == XamlNamespaces.Esri)
             {
                 t = AllTypes().FirstOrDefault(x => x.Name == local && x.Namespace != null && x.Namespace.StartsWith("ESRI.ArcGIS.Client"));
             }
@@ -513,7 +501,7 @@ namespace Silverlight.Hosting
         {
             if (presentationTypes == null)
             {
-                var order = new[] { "System.Windows.Controls", "System.Windows", "System.Windows.Controls.Primitives", "System.Windows.Media" };
+                var order = XamlNamespaces.Order;
                 var map = new Dictionary<string, Type>();
                 foreach (var t in typeof(XamlLoader).Assembly.GetExportedTypes()
                                      .Where(x => x.Namespace != null && x.Namespace.StartsWith("System.Windows"))

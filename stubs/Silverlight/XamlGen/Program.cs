@@ -16,26 +16,12 @@ using System.Reflection;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
+using Silverlight.Hosting;
 
 namespace XamlGen
 {
     internal static class Program
     {
-        private const string XamlNs = "http://schemas.microsoft.com/winfx/2006/xaml";
-        private const string EsriNs = "http://schemas.esri.com/arcgis/client/2009";
-
-        private static readonly HashSet<string> PresentationNamespaces = new HashSet<string>
-        {
-            "http://schemas.microsoft.com/winfx/2006/xaml/presentation",
-            "http://schemas.microsoft.com/winfx/2006/xaml/presentation/sdk",
-            "http://schemas.microsoft.com/winfx/2006/xaml/presentation/toolkit",
-            "http://schemas.microsoft.com/netfx/2009/xaml/presentation",
-            "http://schemas.microsoft.com/client/2007",
-        };
-
-        // the same preference as the stand-in's XAML loader when two namespaces have a type of that name
-        private static readonly string[] NamespaceOrder = { "System.Windows.Controls", "System.Windows", "System.Windows.Controls.Primitives", "System.Windows.Media" };
-
         private static readonly Dictionary<string, string> presentation = new Dictionary<string, string>();
         private static readonly Dictionary<string, string> esri = new Dictionary<string, string>();
         private static int errors;
@@ -94,7 +80,7 @@ namespace XamlGen
                     continue; // not an assembly of types for XAML
                 }
                 foreach (var t in types.Where(t => t.Namespace != null && !t.IsNested)
-                                       .OrderBy(t => { int i = Array.IndexOf(NamespaceOrder, t.Namespace); return i < 0 ? NamespaceOrder.Length : i; }))
+                                       .OrderBy(t => { int i = Array.IndexOf(XamlNamespaces.Order, t.Namespace); return i < 0 ? XamlNamespaces.Order.Length : i; }))
                 {
                     if (t.Namespace.StartsWith("System.Windows") && !presentation.ContainsKey(t.Name))
                         presentation[t.Name] = t.FullName;
@@ -117,9 +103,9 @@ namespace XamlGen
                     clrNs = clrNs.Substring(0, semi);
                 return "global::" + clrNs + "." + name.LocalName;
             }
-            if (PresentationNamespaces.Contains(ns))
+            if (XamlNamespaces.Presentation.Contains(ns))
                 return presentation.TryGetValue(name.LocalName, out full) ? full : null;
-            if (ns == EsriNs)
+            if (ns == XamlNamespaces.Esri)
                 return esri.TryGetValue(name.LocalName, out full) ? full : null;
             return null;
         }
@@ -134,7 +120,7 @@ namespace XamlGen
         {
             var doc = XDocument.Load(xamlPath, LoadOptions.SetLineInfo);
             var root = doc.Root;
-            var cls = root.Attribute(XName.Get("Class", XamlNs));
+            var cls = root.Attribute(XName.Get("Class", XamlNamespaces.Xaml));
             if (cls == null)
             {
                 Error(xamlPath, Line(root), "the root element has no x:Class");
@@ -214,7 +200,7 @@ namespace XamlGen
         {
             if (!isRoot && !xe.Name.LocalName.Contains('.'))
             {
-                var nameAttr = xe.Attribute(XName.Get("Name", XamlNs)) ?? xe.Attribute("Name");
+                var nameAttr = xe.Attribute(XName.Get("Name", XamlNamespaces.Xaml)) ?? xe.Attribute("Name");
                 if (nameAttr != null)
                 {
                     string type = TypeName(xe.Name);
