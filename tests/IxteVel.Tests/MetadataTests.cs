@@ -31,10 +31,17 @@ namespace IxteVel.Tests
         }
 
         [Fact]
-        public void OpeningTheModuleWithoutDataTypesSaysTheBindingFailed()
+        public void MetadataCombosThatFailToLoadAreLoadedOnTheNextOpening()
         {
             Db.Query("DELETE FROM METADATA.\"tabDataType\"");
-            Assert.Contains("MessageBox: 数据绑定失败！", Do("click 数据元管理"));
+            string shown = Do("click 数据元管理", "click 高级查询", "show grdYuanSearchArea");
+            Assert.Contains("MessageBox: 数据绑定失败！", shown);
+            Assert.Contains("ComboBox cbbSShujuleixing SelectedIndex=-1 Items=[]", shown);
+
+            Db.Query("INSERT INTO METADATA.\"tabDataType\" VALUES (1, '卫星遥感影像', '卫星遥感正射影像数据')");
+            shown = Do("click 地图数据", "click 数据元管理", "click 高级查询", "show grdYuanSearchArea");
+            Assert.DoesNotContain("数据绑定失败", shown);
+            Assert.Contains("ComboBox cbbSShujuleixing SelectedIndex=0 Items=[ , 卫星遥感影像]", shown);
         }
 
         [Fact]

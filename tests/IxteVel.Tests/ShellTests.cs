@@ -4,7 +4,7 @@ using Xunit;
 
 namespace IxteVel.Tests
 {
-    /// <summary>S1-S2, L1/L3, the openings of Y1 and D1, Z1 and O1: the page opens, its menu switches views, a user logs in and out.</summary>
+    /// <summary>S1-S2, L1/L3, the opening of D1, Z1 and O1: the page opens, its menu switches views, a user logs in and out.</summary>
     public class ShellTests : PageTest
     {
         public ShellTests(Backend backend) : base(backend) { }
@@ -157,28 +157,6 @@ namespace IxteVel.Tests
             Assert.Contains("Button btn_ModifyProject \"修改项目\" IsEnabled=false", shown);
             Assert.Contains("Button btn_DeleteProject \"删除项目\" IsEnabled=false", shown);
             Assert.Contains("Button btn_Upload \"上载\" IsEnabled=false", shown);
-        }
-
-        [Fact]
-        public void MetadataModuleOpensWithItsSearchCombosFilled()
-        {
-            string shown = Do("click 数据元管理", "click 高级查询", "show grdYuanSearchArea");
-            Assert.Contains("ComboBox cbbSShujuleixing SelectedIndex=0 Items=[ , 卫星遥感影像, 航空遥感影像, 海域使用矢量数据, 海洋功能区划专题图]", shown);
-            Assert.Contains("ComboBox cbbSFenfadanwei SelectedIndex=0 Items=[ , 国家海洋局东海分局, 浙江省海洋监测预报中心, 宁波市海域使用动态监管中心, 舟山市海洋与渔业局]", shown);
-        }
-
-        [Fact]
-        public void MetadataCombosThatFailToLoadAreLoadedOnTheNextOpening()
-        {
-            Db.Query("DELETE FROM METADATA.\"tabDataType\"");
-            string shown = Do("click 数据元管理", "click 高级查询", "show grdYuanSearchArea");
-            Assert.Contains("MessageBox: 数据绑定失败！", shown);
-            Assert.Contains("ComboBox cbbSShujuleixing SelectedIndex=-1 Items=[]", shown);
-
-            Db.Query("INSERT INTO METADATA.\"tabDataType\" VALUES (1, '卫星遥感影像', '卫星遥感正射影像数据')");
-            shown = Do("click 地图数据", "click 数据元管理", "click 高级查询", "show grdYuanSearchArea");
-            Assert.DoesNotContain("数据绑定失败", shown);
-            Assert.Contains("ComboBox cbbSShujuleixing SelectedIndex=0 Items=[ , 卫星遥感影像]", shown);
         }
 
         [Fact]
