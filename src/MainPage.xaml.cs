@@ -288,6 +288,7 @@ namespace IxteVel
 
             NHDS.ExcuteSelectCompleted += new EventHandler<ExcuteSelectCompletedEventArgs>(delegate(object S, ExcuteSelectCompletedEventArgs E)
             {
+                if (E.Error != null) { MessageBox.Show("登录失败，请重试"); return; }
                 if (E.Result == null)
                 {
                     enterError.Visibility = Visibility.Visible;
@@ -479,6 +480,7 @@ namespace IxteVel
             NHSessionServiceClient NHS = new NHSessionServiceClient();
             NHS.clearsessionsCompleted += new EventHandler<System.ComponentModel.AsyncCompletedEventArgs>(delegate(object S, System.ComponentModel.AsyncCompletedEventArgs E)
             {
+                if (E.Error != null) { MessageBox.Show("用户注销失败"); return; }
                 grdUserLogin.Visibility = System.Windows.Visibility.Visible;
                 grdUserWelcome.Visibility = System.Windows.Visibility.Collapsed;
                 DataManage.btn_modifyproject.IsEnabled = false;

@@ -29,7 +29,8 @@ namespace IxteVel.UserControls
             List<string> LoginUserID = new List<string>();
             NHDS.ExcuteSelectCompleted += new EventHandler<DALNORELService.ExcuteSelectCompletedEventArgs>(delegate(object S, DALNORELService.ExcuteSelectCompletedEventArgs E)
             { 
-                if(E.Result.Count==0)
+                if (E.Error != null) { MessageBox.Show("登录失败，请重试"); return; }
+                if(E.Result == null || E.Result.Count==0)
                 {
                     enterError.Visibility = Visibility.Visible;
                     MessageBox.Show("用户名或密码错误");
@@ -41,12 +42,13 @@ namespace IxteVel.UserControls
                         int RoleId = int.Parse(E.Result[0][1]);
                         NHDS.ExcuteSelectsCompleted += new EventHandler<ExcuteSelectsCompletedEventArgs>(delegate(object S1, ExcuteSelectsCompletedEventArgs E1)
                         {
-                            double Sum = 0;
+                            long Sum = 0;
+                            if (E1.Result != null)
                             foreach(ObservableCollection<string> i in E1.Result)
                             {
-                                Sum+=Math.Pow(2,int.Parse(i[0]));
+                                Sum+=1L << int.Parse(i[0]);
                             }
-                            int num=int.Parse(Sum.ToString());
+                            long num=Sum;
                             string str=null;
                             while(num>1)
                             {
@@ -72,11 +74,10 @@ namespace IxteVel.UserControls
                             ColValue.Add(ss);
                             NHS.setsessionsCompleted += new EventHandler<System.ComponentModel.AsyncCompletedEventArgs>(delegate(object S5, System.ComponentModel.AsyncCompletedEventArgs E5)
                             { 
-                            
+                                MessageBox.Show("欢迎，"+UserName);
+                                HtmlPage.Window.Navigate(new Uri("IxteVelTestPage.aspx", UriKind.Relative));
                             });
                             NHS.setsessionsAsync(ColID, ColValue);
-                            MessageBox.Show("欢迎，"+UserName);
-                            HtmlPage.Window.Navigate(new Uri("IxteVelTestPage.aspx", UriKind.Relative));
                         });
                         NHDS.ExcuteSelectsAsync("SELECT \"PrivID\" FROM USERMANAGE.\"tab_RolePrivlege\" WHERE (\"RoleID\" = '" + RoleId + "')");
                     }

@@ -62,6 +62,7 @@ namespace IxteVel.UserControls
             NHSessionServiceClient SessionClient = new NHSessionServiceClient();
             SessionClient.clearsessionsCompleted += (S, E) =>
             {
+                if (E.Error != null) { MessageBox.Show("用户注销失败"); return; }
                 MessageBox.Show("用户注销成功");
             };
             SessionClient.clearsessionsAsync();

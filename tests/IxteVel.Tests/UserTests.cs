@@ -65,6 +65,8 @@ namespace IxteVel.Tests
         {
             LogIn();
             Do("click 修改密码");
+            Db.Query("ALTER TABLE USERMANAGE.\"tab_User\" ADD CONSTRAINT pw CHECK (\"Password\" <> 'bad')");
+            Assert.Equal("MessageBox: 个人密码修改失败", Do("type tex_Oldpassword admin123", "type tex_Newpassword bad", "type tex_ANewpassword bad", "click OKButton").Trim());
             Assert.Equal("MessageBox: 旧密码错误", Do("type tex_Oldpassword admin", "type tex_Newpassword n1", "type tex_ANewpassword n1", "click OKButton").Trim());
             Assert.Equal("MessageBox: 新密码不能为空", Do("type tex_Oldpassword admin123", "type tex_Newpassword", "click OKButton").Trim());
             Assert.Equal("MessageBox: 两次密码不一致", Do("type tex_Newpassword n1", "type tex_ANewpassword n2", "click OKButton").Trim());
@@ -128,6 +130,7 @@ namespace IxteVel.Tests
             OpenUserManagement();
             string shown = Do("pick dataGrid1 1", "click 修改", "show");
             Assert.Contains("TextBox tex_UserName Text=\"lisi\"", shown);
+            Assert.Contains("TextBox tex_Password Text=\"******\"", shown);
             Assert.Contains("ComboBox com_Status SelectedIndex=0", shown);
             Assert.Contains("ComboBox comboBox2 SelectedIndex=1", shown);
             shown = Do("type tex_RealName 李思", "type tex_Tel 110", "pick comboBox2 2", "click OKButton", "show dataGrid1");

@@ -49,7 +49,7 @@ namespace IxteVel.UserControls.UserManagement
             string userID = this.tex_UserID.Text;
             NHDS.ExcuteUpdateCompleted += (S, E) =>
             {
-                if (E.Result)
+                if (E.Error == null && E.Result)
                 {
                     MessageBox.Show("用户激活成功");
                     this.DialogResult = true;
@@ -75,8 +75,16 @@ namespace IxteVel.UserControls.UserManagement
             string userID = tex_UserID.Text;
             NHDS.ExcuteDeleteCompleted += (S, E) =>
             {
-                MessageBox.Show("用户删除成功");
-                this.DialogResult = true;
+                if (E.Error == null && E.Result)
+                {
+                    MessageBox.Show("用户删除成功");
+                    this.DialogResult = true;
+                }
+                else
+                {
+                    MessageBox.Show("用户删除失败，请重试");
+                    this.DialogResult = false;
+                }
             };
             NHDS.ExcuteDeleteAsync("DELETE FROM USERMANAGE.\"tab_User\" WHERE (\"UserId\"= '" + EscapeSql(userID) + "')");
         }

@@ -42,6 +42,7 @@ namespace IxteVel.UserControls.UserManagement
 
                         NHDS1.ExcuteInsertCompleted += delegate(object S, ExcuteInsertCompletedEventArgs E)
                         {
+                            if (E.Error != null || !E.Result) { MessageBox.Show("添加权限失败"); return; }
                             MessageBox.Show("添加权限成功");
                             this.DialogResult = true;
                         };

@@ -45,6 +45,7 @@ namespace IxteVel.UserControls.UserManagement
 
                             NHDS1.ExcuteInsertCompleted += delegate(object S, ExcuteInsertCompletedEventArgs E)
                             {
+                                if (E.Error != null || !E.Result) { MessageBox.Show("角色添加失败"); return; }
                                 MessageBox.Show("角色添加成功");
                                 this.DialogResult = true;
                             };

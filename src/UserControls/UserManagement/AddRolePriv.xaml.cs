@@ -59,6 +59,7 @@ namespace IxteVel.UserControls.UserManagement
 
                         NHDS.ExcuteInsertCompleted += (S2, E2) =>
                         {
+                            if (E2.Error != null || !E2.Result) { MessageBox.Show("添加权限失败"); return; }
                             MessageBox.Show("添加权限成功");
                             this.DialogResult = true;
                         };

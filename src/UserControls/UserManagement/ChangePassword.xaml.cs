@@ -50,6 +50,7 @@ namespace IxteVel.UserControls.UserManagement
                         else
                         {
                             NHDS.ExcuteUpdateCompleted +=new EventHandler<DALNORELService.ExcuteUpdateCompletedEventArgs>((object S1,DALNORELService.ExcuteUpdateCompletedEventArgs E1)=>{
+                                        if (E1.Error != null || !E1.Result) { MessageBox.Show("个人密码修改失败"); return; }
                                         MessageBox.Show("个人密码修改成功");
                                         ss.setsessionCompleted += new EventHandler<System.ComponentModel.AsyncCompletedEventArgs>((object S2, System.ComponentModel.AsyncCompletedEventArgs E2) =>
                                         {

@@ -23,7 +23,7 @@ namespace IxteVel.UserControls.UserManagement
                 foreach (var row in E.Result)
                 {
                     tex_UserID.Text = row[0];
-                    tex_Password.Text = row[2];
+                    tex_Password.Text = new string('*', row[2].Length);
                     tex_UserName.Text = row[1];
                     tex_UserDescription.Text = row[5];
                     tex_RealName.Text = row[6];
@@ -104,7 +104,7 @@ namespace IxteVel.UserControls.UserManagement
             DALNORELServiceClient NHDS = new DALNORELServiceClient();
             NHDS.ExcuteUpdateCompleted += delegate(object S, ExcuteUpdateCompletedEventArgs E)
             {
-                if (E.Result)
+                if (E.Error == null && E.Result)
                 {             
                     MessageBox.Show("用户修改成功");
                     this.DialogResult = true;
@@ -132,8 +132,16 @@ namespace IxteVel.UserControls.UserManagement
             DALNORELServiceClient NHDS = new DALNORELServiceClient();
             NHDS.ExcuteDeleteCompleted += delegate(object S, ExcuteDeleteCompletedEventArgs E)
             {
-                MessageBox.Show("用户删除成功");
-                this.DialogResult = true;
+                if (E.Error == null && E.Result)
+                {
+                    MessageBox.Show("用户删除成功");
+                    this.DialogResult = true;
+                }
+                else
+                {
+                    MessageBox.Show("用户删除失败，请重试");
+                    this.DialogResult = false;
+                }
             };
             NHDS.ExcuteDeleteAsync("DELETE FROM USERMANAGE.\"tab_User\" WHERE (\"UserId\"= '" + EscapeSql(deleteUserId) + "')");
         }

@@ -16,6 +16,7 @@ namespace IxteVel.UserControls.UserManagement
             {
                 List<string> Role = new List<string>();
                 List<string> RoleDescr = new List<string>();
+                if (E.Result == null) return;
                 foreach (ObservableCollection<string> item in E.Result)
                 {
                     Role.Add(item[0]);
@@ -47,6 +48,7 @@ namespace IxteVel.UserControls.UserManagement
             string UserDescription = tex_UserDescription.Text;
             string Male = null;
             DALNORELServiceClient NHDS1 = new DALNORELServiceClient();
+            if (comboBox2.SelectedIndex == -1) return;
             if (comboBox1.SelectedIndex == 0)
             {
                 Male = "男";

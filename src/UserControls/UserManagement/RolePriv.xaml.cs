@@ -85,6 +85,7 @@ namespace IxteVel.UserControls.UserManagement
                         {
                             NHDS.ExcuteDeleteCompleted += (S2, E2) =>
                               {
+                                  if (E2.Error != null || !E2.Result) { MessageBox.Show("删除角色失败"); return; }
                                   NHDS.ExcuteDeletesCompleted += (S1, E1) =>
                                     {
                                         NHDS.ExcuteSelectsCompleted += (S3, E3) =>
@@ -128,13 +129,15 @@ namespace IxteVel.UserControls.UserManagement
         //修改角色下的权限
         private void hbtn_update_Click(object sender, RoutedEventArgs e)
         {
-            object o = RolePrivGrid.SelectedItem;
+            object o = ((FrameworkElement)sender).DataContext;
             Priv role = o as Priv;
+            if (comRole.SelectedIndex == -1) return;
             int roleid = int.Parse(comboBox1.Items[comRole.SelectedIndex].ToString());
             int privid = role.PrivID;
             DALNORELServiceClient NHDS = new DALNORELServiceClient();
             NHDS.ExcuteDeleteCompleted += (S1, E1) =>
             {
+                if (E1.Error != null || !E1.Result) { MessageBox.Show("移除权限失败"); return; }
                 NHDS.ExcuteSelectCompleted += (S, E) =>
                 {
                     List<Priv> liststudents = new List<Priv>();
@@ -192,7 +195,7 @@ namespace IxteVel.UserControls.UserManagement
 
         private void hbtn_update_Click_1(object sender, RoutedEventArgs e)
         {
-            object o = PrivGrid.SelectedItem;
+            object o = ((FrameworkElement)sender).DataContext;
             Priv priv = o as Priv;
             string s = priv.PrivName;
             ModifyPriv mp = new ModifyPriv(s);
@@ -298,7 +301,7 @@ namespace IxteVel.UserControls.UserManagement
         //删除权限
         private void deletepriv_Click(object sender, RoutedEventArgs e)
         {
-            object o = PrivGrid.SelectedItem;
+            object o = ((FrameworkElement)sender).DataContext;
             Priv priv = o as Priv;
             int privid = priv.PrivID;
             string name = priv.PrivName;

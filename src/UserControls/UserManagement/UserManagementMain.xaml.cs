@@ -70,7 +70,7 @@ namespace IxteVel.UserControls.UserManagement
 
         private void Activation_Click(object sender, RoutedEventArgs e)
         {
-            object o = StatusDataGrid.SelectedItem;
+            object o = ((FrameworkElement)sender).DataContext;
             User a = (o as User);
             Activation auu = new Activation(a.UserName);
             auu.Show();
@@ -79,7 +79,7 @@ namespace IxteVel.UserControls.UserManagement
 
         private void hbtn_update_Click(object sender, RoutedEventArgs e)
         {
-            object o = dataGrid1.SelectedItem;
+            object o = ((FrameworkElement)sender).DataContext;
             User a = (o as User);
             MModifyUser auu = new MModifyUser(a.UserName);
             auu.Show();
