@@ -70,8 +70,9 @@ INSERT INTO USERMANAGE."tab_RolePrivlege" VALUES
 
 -- ---------------------------------------------------------------- METADATA
 
--- Oracle's to_date: the client sends dates as its zh-CN culture writes them (2012/3/10 0:00:00);
--- the format argument is not needed to read those. An empty date gives NULL.
+-- Oracle's to_date: the client sends dates in the pattern's form (2012-03-10 00:00:00) or as its
+-- zh-CN culture writes them (2012/3/10 0:00:00); the format argument is not needed to read those.
+-- An empty date gives NULL.
 DELIMITER //
 CREATE FUNCTION METADATA.to_date(s VARCHAR, f VARCHAR) RETURN DATETIME AS
 BEGIN

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows;
@@ -12,6 +13,12 @@ namespace IxteVel
        private static string EscapeSql(string value)
        {
            return value == null ? null : value.Replace("'", "''");
+       }
+
+       //日期按to_date的格式'YYYY-MM-DD hh24:mi:ss'写出，与区域设置无关；空日期为空串
+       private static string ToDateText(DateTime? value)
+       {
+           return string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", value);
        }
 
        #region
@@ -87,7 +94,7 @@ namespace IxteVel
             "\"tabIdentifier_Language\" ='" + EscapeSql(tabIdentifier_Language) + "', \"tabIdentifier_State\" ='" + tabIdentifier_State + "', \"KeyWord\" ='" + EscapeSql(KeyWord) + "', \"ArchivesNum\" ='" + EscapeSql(ArchivesNum) + "' , "
             + "\"ArchivesType\" ='" + EscapeSql(ArchivesType) + "', \"Quantity\" ='" + Quantity + "', \"ResultQuantity\" ='" + ResultQuantity + "', " +
             "\"CarrierStyle\" ='" + EscapeSql(CarrierStyle) + "', \"SecurityLevel\" ='" + EscapeSql(SecurityLevel) + "', \"Map_Name\" ='" + EscapeSql(Map_Name) + "', \"Map_Identifier\" ='" + EscapeSql(Map_Identifier) + "', " +
-            "\"tabResultMetaData_Language\" ='" + EscapeSql(tabResultMetaData_Language) + "', \"Character_Set\" ='" + EscapeSql(Character_Set) + "', \"Creation_Date\" = to_date('" + Creation_Date + "'," +
+            "\"tabResultMetaData_Language\" ='" + EscapeSql(tabResultMetaData_Language) + "', \"Character_Set\" ='" + EscapeSql(Character_Set) + "', \"Creation_Date\" = to_date('" + ToDateText(Creation_Date) + "'," +
             "'YYYY-MM-DD  hh24:mi:ss'), " +
             "\"Input_Date\" = to_date('" + EscapeSql(Input_Date) + "','YYYY-MM-DD  hh24:mi:ss'), " +
             "\"LatestModi_Date\" = to_date('" + EscapeSql(LatestModi_Date) + "','YYYY-MM-DD  hh24:mi:ss'), " +
@@ -156,10 +163,10 @@ namespace IxteVel
             if (Scale != null)
                 ScaleSQL = "(\"Scale\" = '" + Scale + "') AND ";
             if (Modi_StartTime != null && Modi_EndTime != null)
-                Latest_DateSQL = "(\"LatestModi_Date\" BETWEEN to_date('" +Modi_StartTime+
-              "','YYYY-MM-DD  hh24:mi:ss') AND to_date('"+Modi_EndTime+"','YYYY-MM-DD  hh24:mi:ss')) AND";
+                Latest_DateSQL = "(\"LatestModi_Date\" BETWEEN to_date('" +ToDateText(Modi_StartTime)+
+              "','YYYY-MM-DD  hh24:mi:ss') AND to_date('"+ToDateText(Modi_EndTime)+"','YYYY-MM-DD  hh24:mi:ss')) AND";
             if (Input_StartTime != null && Input_EndTime != null)
-                Input_DateSQL = "(\"Input_Date\" BETWEEN to_date('" +Input_StartTime+"','YYYY-MM-DD  hh24:mi:ss') AND to_date('"+Input_EndTime+"','YYYY-MM-DD  hh24:mi:ss')) AND";
+                Input_DateSQL = "(\"Input_Date\" BETWEEN to_date('" +ToDateText(Input_StartTime)+"','YYYY-MM-DD  hh24:mi:ss') AND to_date('"+ToDateText(Input_EndTime)+"','YYYY-MM-DD  hh24:mi:ss')) AND";
             if (North_Latitude != null && South_Latitude != null && West_Longitude != null && East_Longitude != null)
                 LatituteSQL = "(((\"North_Latitude\" <= " + North_Latitude + ") AND (\"South_Latitude\" >= " + South_Latitude + ") AND (\"West_Longitude\" >= " + West_Longitude
                     + ") AND (\"East_Longitude\" <= " + East_Longitude + ")) OR " +

@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Silverlight.Hosting;
 using Xunit;
 
 namespace IxteVel.Tests
@@ -54,6 +58,22 @@ namespace IxteVel.Tests
             Assert.Contains("Page=1/1 Items=4", shown);
 
             Assert.Contains("MessageBox: 没有查到相关数据", Do("type txtSearch 不存在的数据", "click btnSearch"));
+        }
+
+        [Fact]
+        public void SearchWithTheDataServiceDownSaysItFailed()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string config = Path.Combine(Path.GetTempPath(), "ixtevel-dal-down-" + Guid.NewGuid() + ".ClientConfig");
+            File.WriteAllText(config, Regex.Replace(File.ReadAllText(Path.Combine(dir, "ServiceReferences.ClientConfig")), @":\d+/DALNORELService", ":1/DALNORELService"));
+            using (PluginProcess page = PluginProcess.Start(Path.Combine(dir, "SilverlightHost.exe"), config))
+            {
+                page.Run("click 数据元管理");
+                string said = page.Run("type txtSearch 舟山") + page.Run("click btnSearch");
+                Assert.Contains("MessageBox: 查询失败！", said);
+                Assert.DoesNotContain("Unhandled", said);
+            }
+            File.Delete(config);
         }
 
         [Fact]
@@ -152,6 +172,12 @@ namespace IxteVel.Tests
             Assert.Contains("lbl_DeptName \"宁波市海域使用动态监管中心\"", shown);
             Assert.Contains("lbl_Others \"每月更新\"", shown);
             Assert.DoesNotContain("txt_Others", shown);
+
+            Db.Query("UPDATE METADATA.\"tabResultMetaData\" SET \"Distribute_Dept\" = 0 WHERE \"ResultData_Id\" = 2; DELETE FROM METADATA.\"tabResultMetaData\" WHERE \"ResultData_Id\" = 1");
+            Assert.Contains("MessageBox: 找不到相关数据！", Do("click 数据元查询", "pick SearchDataGrid 0", "click 详细"));
+            shown = Do("pick SearchDataGrid 1", "click 详细", "click 分发信息", "show tabDistributeInfo");
+            Assert.DoesNotContain("Unhandled", shown);
+            Assert.Contains("lbl_DeptName \"\"", shown);
         }
 
         [Fact]
@@ -183,6 +209,10 @@ namespace IxteVel.Tests
             Assert.Contains("MessageBox: 生产日期输入格式不正确!", said);
             Assert.DoesNotContain("修改成功", said);
             Assert.Equal("2012-02-12 00:00:00", Record1("Creation_Date"));
+
+            said = Do("type txt_CreationDate 2012/2/12", "click 标识信息", "pick com_DataType -1", "answer ok", "click btnConfirmModify");
+            Assert.Contains("MessageBox: 请选择数据类型!", said);
+            Assert.DoesNotContain("Unhandled", said);
         }
 
         [Fact]

@@ -23,16 +23,25 @@ namespace IxteVel.UserControls.Yuan
                 string sql = new SQLTEXT().GetDataTypeByName(typeName);
                 DALNORELServiceClient dbClient = new DALNORELServiceClient();
                 dbClient.ExcuteSelectCompleted += (S0,E0) => {
-                    if (E0.Result==null)
+                    if (E0.Error != null)
+                        MessageBox.Show("数据类型查询失败！");
+                    else if (E0.Result==null)
                     {
                         DALNORELServiceClient client = new DALNORELServiceClient();
                         client.GetMaxIDCompleted += (S, E) => {
+                            if (E.Error != null)
+                            {
+                                MessageBox.Show("新数据类型插入失败！");
+                                return;
+                            }
                             int dataTypeId = E.Result + 1;
                             string sql2 = new SQLTEXT().AddDataType(dataTypeId,typeName,typeDescr);
                             DALNORELServiceClient dbClient2 = new DALNORELServiceClient();
                             dbClient2.ExcuteInsertCompleted += (S1, E1) =>
                                 {
-                                if (E1.Result == true)
+                                if (E1.Error != null)
+                                    MessageBox.Show("新数据类型插入失败！");
+                                else if (E1.Result == true)
                                 {
                                     YuanMain.closeReason = 1;
                                     this.DialogResult = true;

@@ -36,17 +36,26 @@ namespace IxteVel.UserControls.Yuan
                 DALNORELServiceClient NHDS = new DALNORELServiceClient();
                 NHDS.ExcuteSelectCompleted += (S0, E0) =>
                 {
-                    if (E0.Result == null)
+                    if (E0.Error != null)
+                        MessageBox.Show("部门信息查询失败！");
+                    else if (E0.Result == null)
                     {
                         DALNORELServiceClient NHDSA1 = new DALNORELServiceClient();
                         NHDSA1.GetMaxIDCompleted += (S, E) =>
                         {
+                            if (E.Error != null)
+                            {
+                                MessageBox.Show("新部门信息插入失败！");
+                                return;
+                            }
                             int id = E.Result + 1;
                             string SQLDeptInsert = new SQLTEXT().AddDepartment(id, deptName, deptAddr, deptCity, zipCode, webSite, telphone, fax, manager, bookStatement, others);
                             DALNORELServiceClient NHDSA2 = new DALNORELServiceClient();
                             NHDSA2.ExcuteInsertCompleted += (S1, E1) =>
                             {
-                                if (E1.Result)
+                                if (E1.Error != null)
+                                    MessageBox.Show("新部门信息插入失败！");
+                                else if (E1.Result)
                                 {
                                     YuanMain.closeReason = 1;
                                     this.DialogResult = true;

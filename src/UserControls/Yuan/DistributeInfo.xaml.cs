@@ -50,7 +50,12 @@ namespace IxteVel.UserControls.Yuan
             DALNORELServiceClient NHS = new DALNORELServiceClient();
             NHS.ExcuteSelectCompleted += delegate(object S, ExcuteSelectCompletedEventArgs E)
             {
-                if (E.Result == null && DeptName != "")
+                if (E.Error != null)
+                {
+                    MessageBox.Show("部门信息查询失败！");
+                    return;
+                }
+                if ((E.Result == null || E.Result.Count == 0) && DeptName != "")
                 {
                     MessageBox.Show("该部门可能已经从数据库中删除了或不存在!");
                     return;

@@ -60,7 +60,9 @@ namespace IxteVel.UserControls.Yuan
             DALNORELServiceClient DALNORELClient = new DALNORELServiceClient();
             DALNORELClient.ExcuteSelectCompleted += (S, E) =>
                 {
-                    if (E.Result == null && DeptName != "")
+                    if (E.Error != null)
+                        MessageBox.Show("部门信息查询失败！");
+                    else if ((E.Result == null || E.Result.Count == 0) && DeptName != "")
                     {
                         MessageBox.Show("该部门可能已经从数据库中删除了或不存在!");
                     }
@@ -85,7 +87,9 @@ namespace IxteVel.UserControls.Yuan
             DALNORELServiceClient DALNORELClient = new DALNORELServiceClient();
             DALNORELClient.ExcuteSelectCompleted += (S, E) =>
             {
-                if (E.Result == null && TypeName != "")
+                if (E.Error != null)
+                    MessageBox.Show("数据类型查询失败！");
+                else if ((E.Result == null || E.Result.Count == 0) && TypeName != "")
                 {
                     MessageBox.Show("该数据类型可能已经从数据库中删除了或不存在!");
                 }
@@ -114,7 +118,8 @@ namespace IxteVel.UserControls.Yuan
 
         private void cldDateTime_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
-            txt_DateTime.Text = cldDateTime.SelectedDates[0].ToString("yyyy/MM/dd");
+            if (cldDateTime.SelectedDates.Count > 0)
+                txt_DateTime.Text = cldDateTime.SelectedDates[0].ToString("yyyy/MM/dd");
         }
 
         private void txt_DateTime_GotFocus(object sender, RoutedEventArgs e)

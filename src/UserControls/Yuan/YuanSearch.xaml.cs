@@ -192,7 +192,11 @@ namespace IxteVel.UserControls.Yuan
             DALNORELService.DALNORELServiceClient proxy = new DALNORELService.DALNORELServiceClient();
             proxy.ExcuteSelectCompleted += (S, E) =>
             {
-                if (E.Result==null)
+                if (E.Error != null)
+                {
+                    MessageBox.Show("查询失败！");
+                }
+                else if (E.Result==null)
                 {
                     MessageBox.Show("没有查到相关数据");
                 }
@@ -213,7 +217,11 @@ namespace IxteVel.UserControls.Yuan
 
                     proxyPage.ExcuteSelectsCompleted += (S0, E0) =>
                         {
-                            if (E0.Result == null)
+                            if (E0.Error != null)
+                            {
+                                MessageBox.Show("查询失败！");
+                            }
+                            else if (E0.Result == null)
                             {
                                 MessageBox.Show("没有查到相关数据");
                             }
@@ -283,7 +291,7 @@ namespace IxteVel.UserControls.Yuan
                 DALNORELService.DALNORELServiceClient proxy1 = new DALNORELService.DALNORELServiceClient();
                 proxy1.ExcuteSelectCompleted += (S1, E1) =>
                 {
-                    if (E1.Result != null)
+                    if (E1.Error == null && E1.Result != null)
                     {
                         dataType.Clear();
                         dataType.Add("------请选择-------");
@@ -320,7 +328,7 @@ namespace IxteVel.UserControls.Yuan
                 DALNORELService.DALNORELServiceClient proxy2 = new DALNORELService.DALNORELServiceClient();
                 proxy2.ExcuteSelectCompleted += (S2, E2) =>
                 {
-                    if (E2.Result != null)
+                    if (E2.Error == null && E2.Result != null)
                     {
                         dept.Clear();
                         dept.Add("------请选择-------");
@@ -392,7 +400,8 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void cldSXiugaiTimeStart_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
-            this.txtSXiugaiStart.Text = this.cldSXiugaiTimeStart.SelectedDates[0].ToString("yyyy/MM/dd");
+            if (this.cldSXiugaiTimeStart.SelectedDates.Count > 0)
+                this.txtSXiugaiStart.Text = this.cldSXiugaiTimeStart.SelectedDates[0].ToString("yyyy/MM/dd");
         }
 
         /// <summary>
@@ -400,7 +409,8 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void cldSXiugaiTimeEnd_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
-            this.txtSXiugaiEnd.Text = this.cldSXiugaiTimeEnd.SelectedDates[0].ToString("yyyy/MM/dd");
+            if (this.cldSXiugaiTimeEnd.SelectedDates.Count > 0)
+                this.txtSXiugaiEnd.Text = this.cldSXiugaiTimeEnd.SelectedDates[0].ToString("yyyy/MM/dd");
         }
 
         /// <summary>
@@ -440,7 +450,8 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void cldSFaxingTimeStart_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
-            this.txtSFaxingStart.Text = this.cldSFaxingTimeStart.SelectedDates[0].ToString("yyyy/MM/dd");
+            if (this.cldSFaxingTimeStart.SelectedDates.Count > 0)
+                this.txtSFaxingStart.Text = this.cldSFaxingTimeStart.SelectedDates[0].ToString("yyyy/MM/dd");
         }
 
         /// <summary>
@@ -448,7 +459,8 @@ namespace IxteVel.UserControls.Yuan
         /// </summary>
         private void cldSFaxingTimeEnd_SelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
-            this.txtSFaxingEnd.Text = this.cldSFaxingTimeEnd.SelectedDates[0].ToString("yyyy/MM/dd");
+            if (this.cldSFaxingTimeEnd.SelectedDates.Count > 0)
+                this.txtSFaxingEnd.Text = this.cldSFaxingTimeEnd.SelectedDates[0].ToString("yyyy/MM/dd");
         }
 
         /// <summary>

@@ -35,7 +35,11 @@ namespace IxteVel.UserControls.Yuan
             DALNORELServiceClient client1 = new DALNORELServiceClient();
             client1.getMetaDataCompleted += delegate(object S, getMetaDataCompletedEventArgs E)
             {
-                if (E.Result != null)
+                if (E.Error != null)
+                    MessageBox.Show("元数据读取失败！");
+                else if (E.Result == null || E.Result[2] == null)
+                    MessageBox.Show("找不到相关数据！");
+                else
                 {
                     //共享单位
                     string[] deptNames = E.Result[0].ToArray();
@@ -44,11 +48,11 @@ namespace IxteVel.UserControls.Yuan
                     //数据集
                     string[] datasetInfo = E.Result[2].ToArray();
                     //历史数据
-                    string[] oldDataset = E.Result[3].ToArray();
+                    string[] oldDataset = E.Result[3] != null && E.Result[3].Count > 0 ? E.Result[3].ToArray() : Enumerable.Repeat("", 11).ToArray();
                     //生成部门
-                    string[] metaDataDept = E.Result[4].ToArray();
+                    string[] metaDataDept = E.Result[4] != null && E.Result[4].Count > 0 ? E.Result[4].ToArray() : Enumerable.Repeat("", 11).ToArray();
                     //发布部门
-                    string[] distributeDept = E.Result[5].ToArray();
+                    string[] distributeDept = E.Result[5] != null && E.Result[5].Count > 0 ? E.Result[5].ToArray() : Enumerable.Repeat("", 11).ToArray();
                     #region 填充下拉框
                     YuanMain.metaDataInfo.com_DeptName.ItemsSource = deptNames;
                     YuanMain.indentiferInfo.com_DeptName.ItemsSource = deptNames;
@@ -368,6 +372,11 @@ namespace IxteVel.UserControls.Yuan
             DALNORELServiceClient client = new DALNORELServiceClient();
             client.ExcuteSelectCompleted += delegate(object S, ExcuteSelectCompletedEventArgs E)
             {
+                if (E.Error != null)
+                {
+                    MessageBox.Show("查询失败！");
+                    return;
+                }
                 List<int> list = new List<int>();
                 for (int i = 0; E.Result != null && i < E.Result.Count; i++)
                 {
@@ -381,7 +390,11 @@ namespace IxteVel.UserControls.Yuan
                 client1.ExcuteSelectsCompleted += delegate(object S0, ExcuteSelectsCompletedEventArgs E0)
                 {
 
-                    if (E0.Result == null)
+                    if (E0.Error != null)
+                    {
+                        MessageBox.Show("查询失败！");
+                    }
+                    else if (E0.Result == null)
                     {
                         MessageBox.Show("没有查到相关数据");
                     }
@@ -444,7 +457,11 @@ namespace IxteVel.UserControls.Yuan
             DALNORELServiceClient client = new DALNORELServiceClient();
             client.ExcuteSelectsCompleted += delegate(object S0, ExcuteSelectsCompletedEventArgs E0)
             {
-                if (E0.Result == null)
+                if (E0.Error != null)
+                {
+                    MessageBox.Show("查询失败！");
+                }
+                else if (E0.Result == null)
                 {
                     MessageBox.Show("没有查到相关数据");
                 }
