@@ -33,8 +33,13 @@ namespace IxteVel.Tests
             LogIn();
             Assert.Contains("MessageBox: 项目名称必须输入", Do("click 数据管理", "click 添加项目", "click OKButton"));
             Assert.Contains("MessageBox: 已经存在同名项目，请重新输入项目名称！", Do("type tex_ProjectName exampleorg", "click OKButton"));
+            Db.Query("ALTER TABLE METADATA.\"tabProject\" ADD CONSTRAINT two CHECK (\"ProjectID\" < 3)");
             string shown = Do("type tex_ProjectName 舟山海域监测", "pick dpr_StartTime 2013-01-01", "type tex_Describe 舟山海域使用遥感监测", "type tex_InCharge 陈华",
-                "click OKButton", "show com_Project");
+                "click OKButton", "show");
+            Assert.Contains("MessageBox: 添加项目失败！", shown);
+            Assert.Contains("[ChildWindow ProjectAdd", shown);
+            Db.Query("ALTER TABLE METADATA.\"tabProject\" DROP CONSTRAINT two");
+            shown = Do("click OKButton", "show com_Project");
             Assert.Contains("MessageBox: 添加项目成功！", shown);
             Assert.Contains("Items=[exampleorg, 东海区海岛遥感调查, 舟山海域监测]", shown);
             Assert.Contains("3\t舟山海域监测\t2013-01-01 00:00:00\tNULL\t舟山海域使用遥感监测\t陈华", ProjectRows());
@@ -51,7 +56,12 @@ namespace IxteVel.Tests
             Assert.Contains("TextBox tex_InCharge Text=\"李明\"", shown);
             Assert.Contains("MessageBox: 项目名称必须输入", Do("type tex_ProjectName ", "click OKButton"));
             Assert.Contains("MessageBox: 已经存在同名项目，请重新输入项目名称！", Do("type tex_ProjectName exampleorg", "click OKButton"));
-            shown = Do("type tex_ProjectName 东海区海岛调查", "type tex_InCharge 刘强", "click OKButton", "show com_Project");
+            Db.Query("ALTER TABLE METADATA.\"tabProject\" ADD CONSTRAINT two CHECK (\"InCharge\" <> '刘强')");
+            shown = Do("type tex_ProjectName 东海区海岛调查", "type tex_InCharge 刘强", "click OKButton", "show");
+            Assert.Contains("MessageBox: 项目修改失败！", shown);
+            Assert.Contains("[ChildWindow ProjectModify", shown);
+            Db.Query("ALTER TABLE METADATA.\"tabProject\" DROP CONSTRAINT two");
+            shown = Do("click OKButton", "show com_Project");
             Assert.Contains("MessageBox: 项目修改成功！", shown);
             Assert.Contains("Items=[exampleorg, 东海区海岛调查]", shown);
             Assert.Contains("2\t东海区海岛调查\t2012-06-01 00:00:00\t2013-05-31 00:00:00\t东海区海岛遥感调查，任务尚未下达\t刘强", ProjectRows());
@@ -65,10 +75,17 @@ namespace IxteVel.Tests
             Assert.Contains("该项目下已建立遥感任务，不能删除！", Do("pick com_Project 0", "click 删除项目", "show"));
             Do("click OKButton", "pick com_Project 1", "click 删除项目", "click CancelButton");
             Assert.Contains("东海区海岛遥感调查", ProjectRows());
-            string shown = Do("pick com_Project 1", "click 删除项目", "click OKButton", "show com_Project");
+            Db.Query("CREATE TRIGGER METADATA.keep BEFORE DELETE ON METADATA.\"tabProject\" FOR EACH ROW SIGNAL SQLSTATE '45000'");
+            string shown = Do("pick com_Project 1", "click 删除项目", "click OKButton", "show");
+            Assert.Contains("MessageBox: 项目删除失败！", shown);
+            Assert.Contains("[ChildWindow ProjectDelete", shown);
+            Db.Query("DROP TRIGGER METADATA.keep");
+            shown = Do("click OKButton", "show com_Project");
             Assert.Contains("MessageBox: 项目删除成功！", shown);
             Assert.Contains("Items=[exampleorg]", shown);
             Assert.Equal("exampleorg", Db.Query("SELECT \"ProjectName\" FROM METADATA.\"tabProject\""));
+            Db.Query("DELETE FROM METADATA.\"tabRSTask\"");
+            Assert.Contains("ComboBox com_Project SelectedIndex=-1 Items=[]", Do("pick com_Project 0", "click 删除项目", "click OKButton", "show com_Project"));
         }
 
         [Fact]
@@ -92,6 +109,8 @@ namespace IxteVel.Tests
             Assert.Contains("CheckBox ckx_Results \"Results\" IsChecked=True", shown);
             Assert.Contains("Navigate: {\"cmdType\":2,\"password\":null,\"projectName\":\"exampleorg\",\"structure\":[0,1,3,4,5],\"taskName\":\"20120318_YD4_1800\",\"username\":null}",
                 Do("check ckx_AeroPlan true", "click OKButton"));
+            Db.Query("DELETE FROM METADATA.\"tabRSProductStatus\" WHERE \"TaskID\" = 5");
+            Assert.Contains("TextBlock TaskName \"20120402_YD5_1800\"", Do("pick dataGrid1 4", "click 更新", "show"));
         }
 
         [Fact]
@@ -103,6 +122,8 @@ namespace IxteVel.Tests
             Assert.Contains("CheckBox ckx_Pretreatment \"Pretreatment\" IsChecked=False IsEnabled=false", shown);
             Assert.Contains("Navigate: {\"cmdType\":3,\"password\":null,\"projectName\":\"exampleorg\",\"structure\":[1,3,4],\"taskName\":\"20120318_YD4_1800\",\"username\":null}",
                 Do("check ckx_Results false", "click OKButton"));
+            Db.Query("DELETE FROM METADATA.\"tabRSProductStatus\" WHERE \"TaskID\" = 5");
+            Assert.Contains("CheckBox ckx_Results \"Results\" IsChecked=False IsEnabled=false", Do("pick dataGrid1 4", "click 删除", "show"));
         }
 
         [Fact]

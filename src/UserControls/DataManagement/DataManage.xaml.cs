@@ -255,6 +255,11 @@ namespace IxteVel.UserControls.DataManagement
 
             nhSessionClient.getsessionsCompleted += (S, E) =>
             {
+                if (E.Result == null)
+                {
+                    MessageBox.Show("用户缺少上载权限");
+                    return;
+                }
                 Parameters up_para = new Parameters();
                 up_para.username = E.Result[0];
                 up_para.password = E.Result[1];
@@ -288,7 +293,7 @@ namespace IxteVel.UserControls.DataManagement
                 if (rights.IndexOf("遥感任务数据修改") != -1)
                 {
                     DALNORELServiceClient nhSerClient = new DALNORELServiceClient();
-                    Task task = (Task)dataGrid1.SelectedItem;
+                    Task task = (Task)((FrameworkElement)sender).DataContext;
                     TaskModify updateTask = new TaskModify();
                     List<int> folders = new List<int>();
                     nhSerClient.ExcuteSelectCompleted += (S1, E1) =>
@@ -368,7 +373,7 @@ namespace IxteVel.UserControls.DataManagement
                     if (rights.IndexOf("遥感任务数据删除") != -1)
                     {
                         DALNORELServiceClient nhSerClient = new DALNORELServiceClient();
-                        Task task = (Task)dataGrid1.SelectedItem;
+                        Task task = (Task)((FrameworkElement)sender).DataContext;
                         TaskDelete deleteTask = new TaskDelete();
                         List<int> folders = new List<int>();
                         nhSerClient.ExcuteSelectCompleted += (DS, DE) =>
@@ -463,7 +468,7 @@ namespace IxteVel.UserControls.DataManagement
                 string rights = E.Result[3];
                 if (rights.IndexOf("遥感任务数据下载") != -1)
                 {
-                    Task task = (Task)dataGrid1.SelectedItem;
+                    Task task = (Task)((FrameworkElement)sender).DataContext;
 
                     Parameters down_para = new Parameters();
                     down_para.projectName = this.com_Project.SelectedValue.ToString();
@@ -485,7 +490,7 @@ namespace IxteVel.UserControls.DataManagement
 
         private void hbtn_results_Click(object sender, RoutedEventArgs e)
         {
-            Task selectdtask = (Task)dataGrid1.SelectedItem;
+            Task selectdtask = (Task)((FrameworkElement)sender).DataContext;
 
             DALNORELServiceClient nhSerClient = new DALNORELServiceClient();
             nhSerClient.ExcuteSelectCompleted += (S, E) =>

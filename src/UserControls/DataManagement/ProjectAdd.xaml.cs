@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -28,8 +29,8 @@ namespace IxteVel.UserControls.DataManagement
             string startTime;
             string endtime;
             ProjectName = tex_ProjectName.Text;
-            startTime = dpr_StartTime.SelectedDate.ToString();
-            endtime = dpr_EndTime.SelectedDate.ToString();
+            startTime = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", dpr_StartTime.SelectedDate);
+            endtime = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", dpr_EndTime.SelectedDate);
             IxteVel.DALNORELService.DALNORELServiceClient PAclient = new IxteVel.DALNORELService.DALNORELServiceClient();
             PAclient.ExcuteSelectCompleted += delegate(object S2, IxteVel.DALNORELService.ExcuteSelectCompletedEventArgs E2)
             {
@@ -37,11 +38,20 @@ namespace IxteVel.UserControls.DataManagement
                 {
                     PAclient.GetMaxIDCompleted += delegate(object S, IxteVel.DALNORELService.GetMaxIDCompletedEventArgs E)
                     {
+                        if (E.Error != null)
+                        {
+                            MessageBox.Show("添加项目失败！");
+                            return;
+                        }
                         int maxID;
                         maxID = E.Result + 1;
                         PAclient.ExcuteInsertCompleted += delegate(object S1, IxteVel.DALNORELService.ExcuteInsertCompletedEventArgs E1)
                         {
-
+                            if (E1.Error != null || !E1.Result)
+                            {
+                                MessageBox.Show("添加项目失败！");
+                                return;
+                            }
                             this.DialogResult = true;
                             MessageBox.Show("添加项目成功！");
                         };

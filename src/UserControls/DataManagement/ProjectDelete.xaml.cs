@@ -21,7 +21,11 @@ namespace IxteVel.UserControls.DataManagement
             DALNORELServiceClient       aDALNORELServiceClient = new DALNORELServiceClient();
             aDALNORELServiceClient.ExcuteDeleteCompleted += (S, E) =>
             {
-                
+                if (E.Error != null || !E.Result)
+                {
+                    MessageBox.Show(@"项目删除失败！");
+                    return;
+                }
                 DialogResult = true;
                 MessageBox.Show(@"项目删除成功！");
             };

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
@@ -33,8 +34,8 @@ namespace IxteVel.UserControls.DataManagement
             else
             {
                 DALNORELService.DALNORELServiceClient UPclient=new DALNORELService.DALNORELServiceClient();
-                string startTime = this.dpr_StartTime.SelectedDate.ToString();
-                string endtime = this.dpr_EndTime.SelectedDate.ToString();
+                string startTime = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", this.dpr_StartTime.SelectedDate);
+                string endtime = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", this.dpr_EndTime.SelectedDate);
 
                 UPclient.ExcuteSelectCompleted += (UPS1, UPE1) => 
                 {
@@ -49,6 +50,11 @@ namespace IxteVel.UserControls.DataManagement
                         {
                             UPclient.ExcuteUpdateCompleted += (UPS3, UPE3) =>
                             {
+                                if (UPE3.Error != null || !UPE3.Result)
+                                {
+                                    MessageBox.Show("项目修改失败！");
+                                    return;
+                                }
                                 this.DialogResult = true;
                                 MessageBox.Show("项目修改成功！");
                             };
