@@ -130,40 +130,14 @@ namespace IxteVel.UserControls
                 // reaches every edge.
                 Point pointExtended = new Point(P.X + recV.Width + 1, P.Y);//从P作水平线
                 int iNext = 0;
-                int iLow = 0;
-                int iHigh = 0;
                 for (int i = 0; i < n; i++)
                 {
                     iNext = (i + 1) % n;                   //求出V可能相交边的下一个边界点
-                    if (IsLineIntersect(V[i], V[iNext], P, pointExtended))//穿越计数 
+                    // Half-open in y: an edge counts only with one end above the ray and the other
+                    // not, so a vertex on the ray counts once where the boundary passes through it
+                    // and twice or not at all where it only touches; edges along the ray never count.
+                    if ((V[i].Y > P.Y) != (V[iNext].Y > P.Y) && IsLineIntersect(V[i], V[iNext], P, pointExtended))//穿越计数 
                         nCross++;
-                    else if (V[i].Y == pointExtended.Y)    //为端点时                     
-                    {
-                        // A vertex lies on the ray. Walk back and forward past neighbours at the
-                        // same height, then count one crossing only if the first vertices off the
-                        // ray are on opposite sides.
-                        iLow = (n + i - 1) % n;
-                        while (iLow != i && V[iLow].Y == pointExtended.Y)
-                            iLow = (n + iLow - 1) % n;//求出低端点
-                        iHigh = (i + 1) % n;
-                        while (iHigh != i && V[iHigh].Y == pointExtended.Y)
-                            iHigh = (iHigh + 1) % n; //求出高端点
-                        // Equal when the walks wrap round to the same vertex, leaving nothing to
-                        // compare.
-                        if (iLow != iHigh)
-                        {
-                            if (!IsPointSameSide(P, pointExtended, V[iLow], V[iHigh]))
-                                nCross++;
-                        }
-                        // The forward walk wrapped past the start, so later vertices were already
-                        // handled.
-                        if (iHigh <= i)
-                        {
-                            break;
-                        }
-                        i = iHigh;                                    //略去以扫描线为切线的凸出顶点 
-                    }
-
                 }
                 if ((nCross % 2) == 1)
                     return true;     //奇数表示P在多边形内部 
@@ -176,8 +150,9 @@ namespace IxteVel.UserControls
         }
 
         /// <summary>
-        /// v must be non-empty. The box is rounded to whole numbers and widened by 1. For example,
-        /// x from 0.2 to 3.7 gives X=0 and Width=5.
+        /// v must be non-empty. The box starts at the whole numbers at or below the smallest x and y,
+        /// and its size is rounded to a whole number and widened by 1. For example, x from 0.2 to 3.7
+        /// gives X=0 and Width=5, and x from 0.7 to 3.2 gives X=0 and Width=4.
         /// </summary>
         private static Rect OutRect(Point[] v)
         {
@@ -192,10 +167,10 @@ namespace IxteVel.UserControls
                 if (v[i].Y > maxy) maxy = v[i].Y;
                 if (v[i].Y < miny) miny = v[i].Y;
             }
-            int x = Convert.ToInt32(minx);
-            int y = Convert.ToInt32(miny);
-            int w = Convert.ToInt32(maxx - minx) + 1;
-            int h = Convert.ToInt32(maxy - miny) + 1;
+            int x = Convert.ToInt32(Math.Floor(minx));
+            int y = Convert.ToInt32(Math.Floor(miny));
+            int w = Convert.ToInt32(maxx - x) + 1;
+            int h = Convert.ToInt32(maxy - y) + 1;
             Rect r = new Rect(x, y, w, h);
             return r;
         }

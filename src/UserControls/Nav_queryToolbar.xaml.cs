@@ -102,7 +102,8 @@ namespace IxteVel.UserControls
                         if (GeographicAlgorithm.crossLineRect(vertexs[i], vertexs[i + 1], envelope))
                             return true;
                     }
-                    return false;
+                    // Crossing no edge, the line lies wholly inside the extent or wholly outside it.
+                    return GeographicAlgorithm.crossPointRect(vertexs[0], envelope);
                 case DrawMode.Polygon:
                     Polygon polygon = mouse as Polygon;
                     vertexs = polygon.Rings.First().ToList(); //exterior ring
@@ -123,7 +124,9 @@ namespace IxteVel.UserControls
                         if (GeographicAlgorithm.crossLineRect(vertexs[i], vertexs[i + 1], envelope))
                             return true;
                     }
-                    return false;
+                    // Crossing no edge and holding no corner, the polygon lies wholly inside the extent
+                    // or wholly outside it.
+                    return GeographicAlgorithm.crossPointRect(vertexs[0], envelope);
                 case DrawMode.Rectangle:
                     Envelope rectangle = mouse as Envelope; // 在这种情况下，draw的图形都是envelope模式的
                     //判断g的四个顶点的几何信息是否包含于rectangle中
@@ -133,7 +136,10 @@ namespace IxteVel.UserControls
                         if (GeographicAlgorithm.crossPointRect(new MapPoint(testPoint.X, testPoint.Y), rectangle))
                             return true;
                     }
-                    return false;
+                    // No corner inside, the rectangle may still lie inside the extent or cross it as a
+                    // band: they meet where their ranges overlap on both axes.
+                    return rectangle.XMin <= envelope.XMax && envelope.XMin <= rectangle.XMax
+                        && rectangle.YMin <= envelope.YMax && envelope.YMin <= rectangle.YMax;
                 default:
                     return false;
             }

@@ -76,7 +76,7 @@ namespace IxteVel.UserControls
                 Height = 22,
                 Margin = new Thickness(0, 0, 0, 0),
                 HorizontalAlignment = HorizontalAlignment.Stretch,
-                VerticalAlignment = VerticalAlignment.Center,
+                VerticalAlignment = VerticalAlignment.Top,
                 HorizontalContentAlignment = System.Windows.HorizontalAlignment.Left,
                 Style = Application.Current.Resources["ContextMenuButton"] as Style
             };
@@ -107,15 +107,15 @@ namespace IxteVel.UserControls
             grid.Children.Add(bt);
 
 
-            // Top margins of 0, 24 and 48 place the 22-high buttons in the same grid cell one
-            // below another with a 2-pixel gap. Changing a button height means changing these
-            // offsets too.
+            // Aligned to the top, margins of 0, 24 and 48 place the 22-high buttons in the same
+            // grid cell one below another with a 2-pixel gap. Changing a button height means
+            // changing these offsets too.
             bt = new Button()
             {
                 Height = 22,
                 Margin = new Thickness(0, 24, 0, 0),
                 HorizontalAlignment = HorizontalAlignment.Stretch,
-                VerticalAlignment = VerticalAlignment.Center,
+                VerticalAlignment = VerticalAlignment.Top,
                 HorizontalContentAlignment = System.Windows.HorizontalAlignment.Left,
                 Style = Application.Current.Resources["ContextMenuButton"] as Style
             };
@@ -152,7 +152,7 @@ namespace IxteVel.UserControls
                 Height = 22,
                 Margin = new Thickness(0, 48, 0, 0),
                 HorizontalAlignment = HorizontalAlignment.Stretch,
-                VerticalAlignment = VerticalAlignment.Center,
+                VerticalAlignment = VerticalAlignment.Top,
                 HorizontalContentAlignment = System.Windows.HorizontalAlignment.Left,
                 Style = Application.Current.Resources["ContextMenuButton"] as Style
             };
@@ -169,7 +169,7 @@ namespace IxteVel.UserControls
                 Height = 16,
                 Margin = new Thickness(1, 0, 0, 0)
             };
-            image.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("/SilverlightTextEditor;component/images/paste.png", UriKind.Relative));
+            image.Source = new System.Windows.Media.Imaging.BitmapImage(new Uri("Images/fullextent.png", UriKind.Relative));
             panel.Children.Add(image);
 
             textBlock = new TextBlock()

@@ -68,6 +68,7 @@ namespace IxteVel.Tests
                 Assert.Contains(state, shown);
 
             Assert.Contains("selectionLayer.Selected=0", Do("draw -90 30 -85 35", "show map"));
+            Assert.Contains("selectionLayer.Selected=1", Do("draw -106 40 -105 39", "show map"));
         }
 
         [Fact]
@@ -81,10 +82,13 @@ namespace IxteVel.Tests
             Assert.Contains("New Mexico", shown);
 
             Assert.Contains("selectionLayer.Selected=0", Do("draw -90 30 -85 30 -85 35", "show map"));
+            Assert.Contains("selectionLayer.Selected=1", Do("draw -106 40 -105 40 -105.5 39", "show map"));
+            // Colorado's corners lie level with the two right-hand vertices, inside the polygon.
+            Assert.Contains("Colorado", Do("draw -110 35 -100 37 -100 41 -110 43", "show infoShow"));
         }
 
         [Fact]
-        public void RectangleSelectsTheStatesWithACornerInside()
+        public void RectangleSelectsTheStatesItOverlaps()
         {
             string shown = Do("click 框", "draw -112 44 -100 38", "show map", "show infoShow");
             Assert.Contains("selectionLayer.Selected=5", shown);
@@ -93,6 +97,9 @@ namespace IxteVel.Tests
             Assert.DoesNotContain("New Mexico", shown);
 
             Assert.Contains("selectionLayer.Selected=0", Do("draw -90 30 -85 35", "show map"));
+            // Inside Colorado, then a band across Utah, Colorado and Kansas: neither holds a corner.
+            Assert.Contains("selectionLayer.Selected=1", Do("draw -106 40 -105 39", "show map"));
+            Assert.Contains("selectionLayer.Selected=3", Do("draw -110 39.5 -100 38.5", "show map"));
         }
 
         [Fact]
