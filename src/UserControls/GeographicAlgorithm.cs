@@ -130,14 +130,42 @@ namespace IxteVel.UserControls
                 // reaches every edge.
                 Point pointExtended = new Point(P.X + recV.Width + 1, P.Y);//从P作水平线
                 int iNext = 0;
+                int iLow = 0;
+                int iHigh = 0;
                 for (int i = 0; i < n; i++)
                 {
                     iNext = (i + 1) % n;                   //求出V可能相交边的下一个边界点
-                    // Half-open in y: an edge counts only with one end above the ray and the other
-                    // not, so a vertex on the ray counts once where the boundary passes through it
-                    // and twice or not at all where it only touches; edges along the ray never count.
-                    if ((V[i].Y > P.Y) != (V[iNext].Y > P.Y) && IsLineIntersect(V[i], V[iNext], P, pointExtended))//穿越计数 
+                    // An edge with an end on the ray's line is left to the vertex branch below, so
+                    // that a vertex on the ray is counted once, not once for each of its edges.
+                    if (V[i].Y != P.Y && V[iNext].Y != P.Y && IsLineIntersect(V[i], V[iNext], P, pointExtended))//穿越计数 
                         nCross++;
+                    else if (V[i].Y == pointExtended.Y && V[i].X > P.X && V[(n + i - 1) % n].Y != P.Y)    //为端点时                     
+                    {
+                        // The first of a run of vertices on the ray. Walk back and forward past
+                        // neighbours at the same height, then count one crossing only if the first
+                        // vertices off the ray are on opposite sides of it.
+                        iLow = (n + i - 1) % n;
+                        while (iLow != i && V[iLow].Y == pointExtended.Y)
+                            iLow = (n + iLow - 1) % n;//求出低端点
+                        iHigh = (i + 1) % n;
+                        while (iHigh != i && V[iHigh].Y == pointExtended.Y)
+                            iHigh = (iHigh + 1) % n; //求出高端点
+                        // Equal when the walks wrap round to the same vertex, leaving nothing to
+                        // compare.
+                        if (iLow != iHigh)
+                        {
+                            if (!IsPointSameSide(V[iLow], V[iHigh], P, pointExtended))
+                                nCross++;
+                        }
+                        // The forward walk wrapped past the start, so later vertices were already
+                        // handled. Else go on with the edge that leaves the run.
+                        if (iHigh <= i)
+                        {
+                            break;
+                        }
+                        i = iHigh - 1;                                  //略去以扫描线为切线的凸出顶点 
+                    }
+
                 }
                 if ((nCross % 2) == 1)
                     return true;     //奇数表示P在多边形内部 
