@@ -1,7 +1,8 @@
 -- IxteVel database: schemas METADATA and USERMANAGE, in the form the client's SQL reads them
 -- (column orders follow the client's positional INSERTs and row[n] reads), with seed rows.
 -- For MariaDB started with --lower-case-table-names=1 (METADATA, metadata and "METADATA" are one
--- schema); every connection runs SET sql_mode='ORACLE', as this file does.
+-- schema); every connection runs SET sql_mode='ORACLE,NO_BACKSLASH_ESCAPES' (a backslash is a plain
+-- character in a string, as in Oracle).
 -- Loaded once into a fresh data directory by db/mariadb.sh.
 --
 -- Seed users: admin / admin123 (role 1, 管理员, active), zhangsan / 123456 (pending approval),

@@ -116,7 +116,7 @@ namespace IxteVel
                 DALNORELServiceClient NHDSService = new DALNORELServiceClient();
                 NHDSService.ExcuteSelectCompleted += new EventHandler<ExcuteSelectCompletedEventArgs>(delegate(object S, ExcuteSelectCompletedEventArgs E)
                 {
-                    if (E.Result != null && YuanMain.yuanSearch != null)
+                    if (E.Error == null && E.Result != null && YuanMain.yuanSearch != null)
                     {
                         List<string> strlst = new List<string>();
                         strlst.Add(" ");
@@ -149,7 +149,7 @@ namespace IxteVel
                 DALNORELServiceClient NHDSService2 = new DALNORELServiceClient();
                 NHDSService2.ExcuteSelectCompleted += new EventHandler<ExcuteSelectCompletedEventArgs>(delegate(object S, ExcuteSelectCompletedEventArgs E)
                 {
-                    if (E.Result != null && YuanMain.yuanSearch != null)
+                    if (E.Error == null && E.Result != null && YuanMain.yuanSearch != null)
                     {
                         List<string> strlst = new List<string>();
                         strlst.Add(" ");

@@ -15,7 +15,7 @@ namespace IxteVel.Web
         {
             MySqlConnection connection = new MySqlConnection(ConnectionString);
             connection.Open();
-            using (MySqlCommand command = new MySqlCommand("SET sql_mode='ORACLE'", connection))
+            using (MySqlCommand command = new MySqlCommand("SET sql_mode='ORACLE,NO_BACKSLASH_ESCAPES'", connection))
                 command.ExecuteNonQuery();
             return connection;
         }

@@ -54,10 +54,10 @@ namespace IxteVel.Tests
             Assert.Contains("TextBox tex_RealName Text=\"管理员\"", shown);
             Assert.Contains("TextBox tex_Role Text=\"管理员\"", shown);
             shown = Do("type tex_RealName 王管理", "type tex_Postion 执法支队", "pick comboBox1 1", "type tex_Tel 110",
-                "type tex_UserDescription 值班", "click OKButton", "show");
+                "type tex_UserDescription 值班\\", "click OKButton", "show");
             Assert.Contains("MessageBox: 个人信息修改成功", shown);
             Assert.DoesNotContain("ChildWindow ModifyUser", shown);
-            Assert.Equal("1\tadmin\tadmin123\taction\t1\t值班\t王管理\t执法支队\t女\t110", User("admin"));
+            Assert.Equal("1\tadmin\tadmin123\taction\t1\t值班\\\\\t王管理\t执法支队\t女\t110", User("admin"));
         }
 
         [Fact]
