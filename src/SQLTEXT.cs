@@ -178,9 +178,9 @@ namespace IxteVel
         }
         internal string SearchByPage(string sqltext, int page)
         {
-            string SQLTEXT = "";
-            SQLTEXT = "Select * From (" + sqltext + ") Where rownum <= " + (page + 1) * 15 + " MINUS Select * From (" + sqltext + ") Where rownum <= " + page * 15;
-            return SQLTEXT;
+            string SQLText = "";
+            SQLText = "Select * From (" + sqltext + ") Where rownum <= " + (page + 1) * 15 + " MINUS Select * From (" + sqltext + ") Where rownum <= " + page * 15;
+            return SQLText;
         }
         #endregion
         #region

@@ -203,13 +203,13 @@ namespace IxteVel.UserControls.Yuan
                 else
                 {
                     //运用分页显示相关结果
-                    List<int> IsView = new List<int>();
+                    List<int> rowIndexes = new List<int>();
                     for (int i = 0; i < E.Result.Count; i++)
                     {
-                        IsView.Add(i);
+                        rowIndexes.Add(i);
                     }
-                    PagedCollectionView pcvFromData = new PagedCollectionView(IsView);
-                    YuanMain.yuanSearchData.dtpSearchDataPager.Source = pcvFromData as PagedCollectionView;
+                    PagedCollectionView pcvFromData = new PagedCollectionView(rowIndexes);
+                    YuanMain.yuanSearchData.dtpSearchDataPager.Source = pcvFromData;
 
                     //查询一页数据，然后绑定到表格
                     string SqlTextPage = new SQLTEXT().SearchByPage(sqltext, 0);

@@ -47,8 +47,8 @@ namespace IxteVel.UserControls.Yuan
                     string[] dataTypes = E.Result[1].ToArray();
                     //数据集
                     string[] datasetInfo = E.Result[2].ToArray();
-                    //历史数据
-                    string[] oldDataset = E.Result[3] != null && E.Result[3].Count > 0 ? E.Result[3].ToArray() : Enumerable.Repeat("", 11).ToArray();
+                    //生产部门
+                    string[] productDept = E.Result[3] != null && E.Result[3].Count > 0 ? E.Result[3].ToArray() : Enumerable.Repeat("", 11).ToArray();
                     //生成部门
                     string[] metaDataDept = E.Result[4] != null && E.Result[4].Count > 0 ? E.Result[4].ToArray() : Enumerable.Repeat("", 11).ToArray();
                     //发布部门
@@ -149,9 +149,9 @@ namespace IxteVel.UserControls.Yuan
                     else
                         MessageBox.Show("找不到相关数据！");
                     #endregion
-                    #region oldDataset
-                    YuanMain.indentiferInfo.lbl_DeptName.Content = oldDataset[1];
-                    YuanMain.indentiferInfo.lbl_DeptTelephone.Content = oldDataset[6];
+                    #region productDept
+                    YuanMain.indentiferInfo.lbl_DeptName.Content = productDept[1];
+                    YuanMain.indentiferInfo.lbl_DeptTelephone.Content = productDept[6];
                     #endregion
                     #region metaDataDept
                     YuanMain.metaDataInfo.lbl_City.Content = metaDataDept[3];
