@@ -38,7 +38,7 @@ namespace IxteVel.UserControls.UserManagement
                 {
                     NHDS1.GetMaxIDCompleted += delegate(object S3, GetMaxIDCompletedEventArgs E3)
                     {
-                        int num = E3.Result + 1;
+                        int privId = E3.Result + 1;
 
                         NHDS1.ExcuteInsertCompleted += delegate(object S, ExcuteInsertCompletedEventArgs E)
                         {
@@ -46,7 +46,7 @@ namespace IxteVel.UserControls.UserManagement
                             MessageBox.Show("添加权限成功");
                             this.DialogResult = true;
                         };
-                        NHDS1.ExcuteInsertAsync("INSERT INTO USERMANAGE.\"tab_Privlege\" VALUES ('" + SqlQuote(pn) + "','" + SqlQuote(privdes) + "','" + num + "')");
+                        NHDS1.ExcuteInsertAsync("INSERT INTO USERMANAGE.\"tab_Privlege\" VALUES ('" + SqlQuote(pn) + "','" + SqlQuote(privdes) + "','" + privId + "')");
                     };
                     NHDS1.GetMaxIDAsync("USERMANAGE", "tab_Privlege", "PrivID");
                 }

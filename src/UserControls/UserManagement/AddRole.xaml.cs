@@ -25,7 +25,7 @@ namespace IxteVel.UserControls.UserManagement
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
             string name = this.tbxRoleName.Text;
-            string privdes = this.tbxRoleDescription.Text;
+            string roledes = this.tbxRoleDescription.Text;
 
             if (tbxRoleName.Text.Length == 0)
             {
@@ -50,7 +50,7 @@ namespace IxteVel.UserControls.UserManagement
                                 this.DialogResult = true;
                             };
 
-                            NHDS1.ExcuteInsertAsync("INSERT INTO USERMANAGE.\"tab_Role\" VALUES ('" + EscapeSql(name) + "','" + EscapeSql(privdes) + "','" + RoleID + "')");
+                            NHDS1.ExcuteInsertAsync("INSERT INTO USERMANAGE.\"tab_Role\" VALUES ('" + EscapeSql(name) + "','" + EscapeSql(roledes) + "','" + RoleID + "')");
                         };
                         
                         

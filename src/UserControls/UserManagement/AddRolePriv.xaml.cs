@@ -26,20 +26,20 @@ namespace IxteVel.UserControls.UserManagement
             client.ExcuteSelectAsync(@"SELECT ""RoleID"" FROM USERMANAGE.""tab_Role"" WHERE (""Role""='"+(rolename ?? "").Replace("'", "''")+"')");
             client.ExcuteSelectsCompleted += (S,E) => {
                 
-                List<string> priv_id = new List<string>();
-                List<string> privname = new List<string>();
+                List<string> privNames = new List<string>();
+                List<string> privIds = new List<string>();
                 foreach (var item in E.Result)
                 {
-                    priv_id.Add(item[0]);
-                    privname.Add(item[2]);
+                    privNames.Add(item[0]);
+                    privIds.Add(item[2]);
                 }
                 
-                this.comboBox1.ItemsSource = priv_id;
+                this.comboBox1.ItemsSource = privNames;
                 if (comboBox1.Items.Count>0)
                 {
                    comboBox1.SelectedIndex = 0; 
                 }
-                this.comboBox2.ItemsSource = privname;
+                this.comboBox2.ItemsSource = privIds;
             };
             client.ExcuteSelectsAsync(@"SELECT * FROM USERMANAGE.""tab_Privlege"" ORDER BY ""PrivID""");
         }

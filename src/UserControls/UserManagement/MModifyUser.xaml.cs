@@ -51,10 +51,10 @@ namespace IxteVel.UserControls.UserManagement
                         }
                         comboBox2.ItemsSource = combox2;
                         comboBox3.ItemsSource = combox3 ;
-                        int ss=int.Parse(row[4]);
+                        int roleId=int.Parse(row[4]);
                         for (int i = 0; i < combox3.Count; i++)
                         {
-                            if (int.Parse(combox3[i]) == ss)
+                            if (int.Parse(combox3[i]) == roleId)
                              {
                                 comboBox2.SelectedIndex = i;
                              }

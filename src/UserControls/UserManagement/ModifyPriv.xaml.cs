@@ -21,8 +21,8 @@ namespace IxteVel.UserControls.UserManagement
             NHDS.ExcuteSelectCompleted += delegate(object S, ExcuteSelectCompletedEventArgs E)
             {
                 tbxPrivName.Text = privname;
-                tbxPrivDescription.Text = ((ObservableCollection<ObservableCollection<string>>)E.Result)[0][1];
-                textBox1.Text = ((ObservableCollection<ObservableCollection<string>>)E.Result)[0][2];
+                tbxPrivDescription.Text = E.Result[0][1];
+                textBox1.Text = E.Result[0][2];
             };
             NHDS.ExcuteSelectAsync("SELECT * FROM USERMANAGE.\"tab_Privlege\" WHERE (\"Priv\"= '" + SqlQuote(privname) + "')");
         }

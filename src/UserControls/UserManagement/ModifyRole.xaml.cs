@@ -34,7 +34,7 @@ namespace IxteVel.UserControls.UserManagement
 
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
-            string privdes = this.tbxPrivDescription.Text;
+            string roledes = this.tbxPrivDescription.Text;
             string rn = this.tbxPrivName.Text;
 
             if (tbxPrivName.Text.Length == 0)
@@ -61,7 +61,7 @@ namespace IxteVel.UserControls.UserManagement
                                 MessageBox.Show("角色修改成功");
                                 this.DialogResult = true; ;
                             };
-                            NHUP.ExcuteUpdateAsync("UPDATE USERMANAGE.\"tab_Role\" SET \"RoleDescription\"='" + EscapeSql(privdes) + "',\"Role\"='" + EscapeSql(rn) + "' WHERE (\"RoleID\"='" + EscapeSql(textBox1.Text) + "')");
+                            NHUP.ExcuteUpdateAsync("UPDATE USERMANAGE.\"tab_Role\" SET \"RoleDescription\"='" + EscapeSql(roledes) + "',\"Role\"='" + EscapeSql(rn) + "' WHERE (\"RoleID\"='" + EscapeSql(textBox1.Text) + "')");
                         }
                     }
                     else
@@ -73,7 +73,7 @@ namespace IxteVel.UserControls.UserManagement
                         };
 
 
-                        NHUP.ExcuteUpdateAsync("UPDATE USERMANAGE.\"tab_Role\" SET \"RoleDescription\"='" + EscapeSql(privdes) + "',\"Role\"='" + EscapeSql(rn) + "' WHERE (\"RoleID\"='" + EscapeSql(textBox1.Text) + "')");
+                        NHUP.ExcuteUpdateAsync("UPDATE USERMANAGE.\"tab_Role\" SET \"RoleDescription\"='" + EscapeSql(roledes) + "',\"Role\"='" + EscapeSql(rn) + "' WHERE (\"RoleID\"='" + EscapeSql(textBox1.Text) + "')");
 
 
                     }

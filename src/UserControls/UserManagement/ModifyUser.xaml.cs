@@ -20,9 +20,9 @@ namespace IxteVel.UserControls.UserManagement
             list.Add("Password");
             list.Add("Role");
             list.Add("Priv");
-            NHSessionService.NHSessionServiceClient Resultname = new NHSessionService.NHSessionServiceClient();
+            NHSessionService.NHSessionServiceClient sessionClient = new NHSessionService.NHSessionServiceClient();
             DALNORELService.DALNORELServiceClient NHDS=new DALNORELService.DALNORELServiceClient();
-            Resultname.getsessionsCompleted+=new EventHandler<NHSessionService.getsessionsCompletedEventArgs>((object S, NHSessionService.getsessionsCompletedEventArgs E) =>
+            sessionClient.getsessionsCompleted+=new EventHandler<NHSessionService.getsessionsCompletedEventArgs>((object S, NHSessionService.getsessionsCompletedEventArgs E) =>
             {
                 if (E.Result == null)
                 {
@@ -49,7 +49,7 @@ namespace IxteVel.UserControls.UserManagement
                 });
                 NHDS.ExcuteSelectAsync("select * from USERMANAGE.\"tab_User\" left join USERMANAGE.\"tab_Role\" on  USERMANAGE.\"tab_User\".\"RoleID\"=USERMANAGE.\"tab_Role\".\"RoleID\" WHERE (USERMANAGE.\"tab_User\".\"UserName\"='"+EscapeSql(name)+"')");
             });
-            Resultname.getsessionsAsync(list);
+            sessionClient.getsessionsAsync(list);
         }
 
         /// <summary>

@@ -15,19 +15,19 @@ namespace IxteVel.UserControls.UserManagement
             DALNOREL.ExcuteSelectCompleted += (S, E) =>
             {
                 List<string> Role = new List<string>();
-                List<string> RoleDescr = new List<string>();
+                List<string> RoleIDs = new List<string>();
                 if (E.Result == null) return;
                 foreach (ObservableCollection<string> item in E.Result)
                 {
                     Role.Add(item[0]);
-                    RoleDescr.Add(item[2]);
+                    RoleIDs.Add(item[2]);
                 }
                 comboBox2.ItemsSource = Role;
                 if (comboBox2.Items.Count > 0)
                 {
                     comboBox2.SelectedIndex = 0;
                 }
-                comboBox3.ItemsSource = RoleDescr;
+                comboBox3.ItemsSource = RoleIDs;
             };
             DALNOREL.ExcuteSelectAsync("SELECT * FROM USERMANAGE.\"tab_Role\" WHERE \"RoleID\">'1' ORDER BY \"RoleID\" ASC");
         }

@@ -130,17 +130,17 @@ namespace IxteVel.UserControls.UserManagement
         private void hbtn_update_Click(object sender, RoutedEventArgs e)
         {
             object o = ((FrameworkElement)sender).DataContext;
-            Priv role = o as Priv;
+            Priv priv = o as Priv;
             if (comRole.SelectedIndex == -1) return;
             int roleid = int.Parse(comboBox1.Items[comRole.SelectedIndex].ToString());
-            int privid = role.PrivID;
+            int privid = priv.PrivID;
             DALNORELServiceClient NHDS = new DALNORELServiceClient();
             NHDS.ExcuteDeleteCompleted += (S1, E1) =>
             {
                 if (E1.Error != null || !E1.Result) { MessageBox.Show("移除权限失败"); return; }
                 NHDS.ExcuteSelectCompleted += (S, E) =>
                 {
-                    List<Priv> liststudents = new List<Priv>();
+                    List<Priv> privs = new List<Priv>();
                     if (E.Result == null)
                     {
                         RolePrivGrid.ItemsSource = null;
@@ -149,14 +149,14 @@ namespace IxteVel.UserControls.UserManagement
                     {
                         foreach (ObservableCollection<string> myEle in E.Result)
                         {
-                            Priv stu = new Priv();
-                            stu.PrivID = int.Parse(myEle[5]);
-                            stu.PrivName = myEle[3];
-                            stu.PrivDescription = myEle[4];
-                            liststudents.Add(stu);
+                            Priv privItem = new Priv();
+                            privItem.PrivID = int.Parse(myEle[5]);
+                            privItem.PrivName = myEle[3];
+                            privItem.PrivDescription = myEle[4];
+                            privs.Add(privItem);
                         }
 
-                        RolePrivGrid.ItemsSource = liststudents;
+                        RolePrivGrid.ItemsSource = privs;
                     }
                 };
                 NHDS.ExcuteSelectAsync("select * from USERMANAGE.\"tab_RolePrivlege\" left join USERMANAGE.\"tab_Privlege\" on  USERMANAGE.\"tab_RolePrivlege\".\"PrivID\"=USERMANAGE.\"tab_Privlege\".\"PrivID\" WHERE (USERMANAGE.\"tab_RolePrivlege\".\"RoleID\"='" + roleid + "')");
@@ -173,17 +173,17 @@ namespace IxteVel.UserControls.UserManagement
             {
                 if (E.Result != null)
                 {
-                    List<Priv> liststudents = new List<Priv>();
+                    List<Priv> privs = new List<Priv>();
                     foreach (ObservableCollection<string> myEle in E.Result)
                     {
-                        Priv stu = new Priv();
-                        stu.PrivID = int.Parse(myEle[5]);
-                        stu.PrivName = myEle[3];
-                        stu.PrivDescription = myEle[4];
-                        liststudents.Add(stu);
+                        Priv privItem = new Priv();
+                        privItem.PrivID = int.Parse(myEle[5]);
+                        privItem.PrivName = myEle[3];
+                        privItem.PrivDescription = myEle[4];
+                        privs.Add(privItem);
                     }
 
-                    RolePrivGrid.ItemsSource = liststudents;
+                    RolePrivGrid.ItemsSource = privs;
                 }
                 else
                 {
@@ -221,17 +221,17 @@ namespace IxteVel.UserControls.UserManagement
             NHDS.ExcuteSelectCompleted += new EventHandler<ExcuteSelectCompletedEventArgs>(
             (S, E) =>
             {
-                List<string> myroleid = new List<string>();
-                List<string> myrolename = new List<string>();
+                List<string> roleNames = new List<string>();
+                List<string> roleIds = new List<string>();
                 if (E.Result != null)
                 {
                     foreach (ObservableCollection<string> myEle in E.Result)
                     {
-                        myroleid.Add(myEle[0]);
-                        myrolename.Add(myEle[2]);
+                        roleNames.Add(myEle[0]);
+                        roleIds.Add(myEle[2]);
                     }
-                    comRole.ItemsSource = myroleid;
-                    comboBox1.ItemsSource = myrolename;
+                    comRole.ItemsSource = roleNames;
+                    comboBox1.ItemsSource = roleIds;
                     RolePrivGrid.ItemsSource = null; 
                 }
                 else
@@ -249,16 +249,16 @@ namespace IxteVel.UserControls.UserManagement
                {
                    if (E1.Result != null)
                    {
-                       List<Priv> liststudents = new List<Priv>();
+                       List<Priv> privs = new List<Priv>();
                        foreach (ObservableCollection<string> myEle in E1.Result)
                        {
-                           Priv stu = new Priv();
-                           stu.PrivID = int.Parse(myEle[2]);
-                           stu.PrivName = myEle[0];
-                           stu.PrivDescription = myEle[1];
-                           liststudents.Add(stu);
+                           Priv privItem = new Priv();
+                           privItem.PrivID = int.Parse(myEle[2]);
+                           privItem.PrivName = myEle[0];
+                           privItem.PrivDescription = myEle[1];
+                           privs.Add(privItem);
                        }
-                       PrivGrid.ItemsSource = liststudents;
+                       PrivGrid.ItemsSource = privs;
                    }
                    else
                    {
@@ -278,17 +278,17 @@ namespace IxteVel.UserControls.UserManagement
             {
                 if (E.Result != null)
                 {
-                    List<Priv> liststudents = new List<Priv>();
+                    List<Priv> privs = new List<Priv>();
                     foreach (ObservableCollection<string> myEle in E.Result)
                     {
-                        Priv stu = new Priv();
-                        stu.PrivID = int.Parse(myEle[5]);
-                        stu.PrivName = myEle[3];
-                        stu.PrivDescription = myEle[4];
-                        liststudents.Add(stu);
+                        Priv privItem = new Priv();
+                        privItem.PrivID = int.Parse(myEle[5]);
+                        privItem.PrivName = myEle[3];
+                        privItem.PrivDescription = myEle[4];
+                        privs.Add(privItem);
                     }
 
-                    RolePrivGrid.ItemsSource = liststudents;
+                    RolePrivGrid.ItemsSource = privs;
                 }
                 else
                 {
@@ -317,16 +317,16 @@ namespace IxteVel.UserControls.UserManagement
                         {
                             if (E1.Result != null)
                             {
-                                List<Priv> liststudents = new List<Priv>();
+                                List<Priv> privs = new List<Priv>();
                                 foreach (ObservableCollection<string> myEle in E1.Result)
                                 {
-                                    Priv stu = new Priv();
-                                    stu.PrivID = int.Parse(myEle[2]);
-                                    stu.PrivName = myEle[0];
-                                    stu.PrivDescription = myEle[1];
-                                    liststudents.Add(stu);
+                                    Priv privItem = new Priv();
+                                    privItem.PrivID = int.Parse(myEle[2]);
+                                    privItem.PrivName = myEle[0];
+                                    privItem.PrivDescription = myEle[1];
+                                    privs.Add(privItem);
                                 }
-                                PrivGrid.ItemsSource = liststudents;
+                                PrivGrid.ItemsSource = privs;
                                 RolePrivGrid.ItemsSource = null;
                                 comRole.SelectedIndex = -1;
                             }
