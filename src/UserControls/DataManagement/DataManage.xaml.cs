@@ -44,9 +44,9 @@ namespace IxteVel.UserControls.DataManagement
         private void startFTP(Parameters p)
         {
             string par = Parameters.encode(p);
-            HtmlElement Link = HtmlPage.Document.GetElementById("myA");
-            if (Link != null)
-                HtmlPage.Document.Body.RemoveChild(Link);
+            HtmlElement linkExist = HtmlPage.Document.GetElementById("myA");
+            if (linkExist != null)
+                HtmlPage.Document.Body.RemoveChild(linkExist);
 
             HtmlElement link = HtmlPage.Document.CreateElement("a");
             link.SetAttribute("style", "display:none");
@@ -305,24 +305,24 @@ namespace IxteVel.UserControls.DataManagement
                         } 
                         foreach (int item in folders)
                         {
-                            switch (item)
+                            switch ((enum_DataType)item)
                             {
-                                case 0:
+                                case enum_DataType.AeroPlan:
                                     updateTask.ckx_AeroPlan.IsChecked = true;
                                     break;
-                                case 1:
+                                case enum_DataType.LogFiles:
                                     updateTask.ckx_LogFiles.IsChecked = true;
                                     break;
-                                case 2:
+                                case enum_DataType.Pretreatment:
                                     updateTask.ckx_Pretreatment.IsChecked = true;
                                     break;
-                                case 3:
+                                case enum_DataType.RawDATA:
                                     updateTask.ckx_RawDATA.IsChecked = true;
                                     break;
-                                case 4:
+                                case enum_DataType.ReadMe:
                                     updateTask.ckx_ReadMe.IsChecked = true;
                                     break;
-                                case 5:
+                                case enum_DataType.Results:
                                     updateTask.ckx_Results.IsChecked = true;
                                     break;
                                 default:
@@ -385,24 +385,24 @@ namespace IxteVel.UserControls.DataManagement
                             }
                             foreach (int item in folders)
                             {
-                                switch (item)
+                                switch ((enum_DataType)item)
                                 {
-                                    case 0:
+                                    case enum_DataType.AeroPlan:
                                         deleteTask.ckx_AeroPlan.IsChecked = true;
                                         break;
-                                    case 1:
+                                    case enum_DataType.LogFiles:
                                         deleteTask.ckx_LogFiles.IsChecked = true;
                                         break;
-                                    case 2:
+                                    case enum_DataType.Pretreatment:
                                         deleteTask.ckx_Pretreatment.IsChecked = true;
                                         break;
-                                    case 3:
+                                    case enum_DataType.RawDATA:
                                         deleteTask.ckx_RawDATA.IsChecked = true;
                                         break;
-                                    case 4:
+                                    case enum_DataType.ReadMe:
                                         deleteTask.ckx_ReadMe.IsChecked = true;
                                         break;
-                                    case 5:
+                                    case enum_DataType.Results:
                                         deleteTask.ckx_Results.IsChecked = true;
                                         break;
                                     default:

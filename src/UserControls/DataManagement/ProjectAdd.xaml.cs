@@ -25,10 +25,8 @@ namespace IxteVel.UserControls.DataManagement
                 tex_ProjectName.Focus();
                 return;
             }
-            string ProjectName;
             string startTime;
             string endtime;
-            ProjectName = tex_ProjectName.Text;
             startTime = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", dpr_StartTime.SelectedDate);
             endtime = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss}", dpr_EndTime.SelectedDate);
             IxteVel.DALNORELService.DALNORELServiceClient PAclient = new IxteVel.DALNORELService.DALNORELServiceClient();

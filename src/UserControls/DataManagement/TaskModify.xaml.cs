@@ -21,14 +21,14 @@ namespace IxteVel.UserControls.DataManagement
 
         private void startFTP(Parameters p)
         {
-            var sdas = IxteVel.UserControls.DataManagement.unified.Parameters.encode(p);
+            var par = IxteVel.UserControls.DataManagement.unified.Parameters.encode(p);
 
             var a = HtmlPage.Document.GetElementById("myA");
             if (a != null)
                 HtmlPage.Document.Body.RemoveChild(a);
             a = HtmlPage.Document.CreateElement("a");
             a.SetAttribute("style", "display:none");
-            a.SetAttribute("href", sdas);
+            a.SetAttribute("href", par);
             a.SetAttribute("id", "myA");
             HtmlPage.Document.Body.AppendChild(a);
 
@@ -50,7 +50,6 @@ namespace IxteVel.UserControls.DataManagement
 
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
-            NHTaskOperationServiceClient fc = new NHTaskOperationServiceClient();
             Parameters p = new Parameters();
             p.projectName = ProjectName.Text;
             p.taskName = TaskName.Text;
