@@ -70,7 +70,6 @@ namespace IxteVel
                         RoleManage.Visibility = Visibility.Collapsed;
                     }
 
-                    string priv = E.Result[3];     
                 }
             });             
             NHSession.getsessionsAsync(strSessionObject);                                   

@@ -135,18 +135,18 @@ namespace IxteVel.TELVATRADataService {
         
         public System.Net.CookieContainer CookieContainer {
             get {
-                System.ServiceModel.Channels.IHttpCookieContainerManager cookieManager = ((System.ServiceModel.Channels.IChannel)(base.InnerChannel)).GetProperty<System.ServiceModel.Channels.IHttpCookieContainerManager>();
-                if ((cookieManager != null)) {
-                    return cookieManager.CookieContainer;
+                System.ServiceModel.Channels.IHttpCookieContainerManager httpCookieContainerManager = this.InnerChannel.GetProperty<System.ServiceModel.Channels.IHttpCookieContainerManager>();
+                if ((httpCookieContainerManager != null)) {
+                    return httpCookieContainerManager.CookieContainer;
                 }
                 else {
                     return null;
                 }
             }
             set {
-                System.ServiceModel.Channels.IHttpCookieContainerManager cookieManager = ((System.ServiceModel.Channels.IChannel)(base.InnerChannel)).GetProperty<System.ServiceModel.Channels.IHttpCookieContainerManager>();
-                if ((cookieManager != null)) {
-                    cookieManager.CookieContainer = value;
+                System.ServiceModel.Channels.IHttpCookieContainerManager httpCookieContainerManager = this.InnerChannel.GetProperty<System.ServiceModel.Channels.IHttpCookieContainerManager>();
+                if ((httpCookieContainerManager != null)) {
+                    httpCookieContainerManager.CookieContainer = value;
                 }
                 else {
                     throw new System.InvalidOperationException("Unable to set the CookieContainer. Please make sure the binding contains an HttpCookieContainerBindingElement.");

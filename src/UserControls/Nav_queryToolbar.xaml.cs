@@ -114,8 +114,7 @@ namespace IxteVel.UserControls
                     }
                     foreach (System.Windows.Point p in points)
                     {
-                        System.Windows.Point testPoint = p;
-                        if (GeographicAlgorithm.IsPointInPolygon(testPoint, polypoints.ToArray(), polypoints.Count))
+                        if (GeographicAlgorithm.IsPointInPolygon(p, polypoints.ToArray(), polypoints.Count))
                             return true;
                     }
 
@@ -132,8 +131,7 @@ namespace IxteVel.UserControls
                     //判断g的四个顶点的几何信息是否包含于rectangle中
                     foreach (System.Windows.Point p in points)
                     {
-                        System.Windows.Point testPoint = p;
-                        if (GeographicAlgorithm.crossPointRect(new MapPoint(testPoint.X, testPoint.Y), rectangle))
+                        if (GeographicAlgorithm.crossPointRect(new MapPoint(p.X, p.Y), rectangle))
                             return true;
                     }
                     // No corner inside, the rectangle may still lie inside the extent or cross it as a

@@ -202,7 +202,7 @@ namespace IxteVel.UserControls
         void fullbtnUp(object sender, RoutedEventArgs e)
         {
             // Zooms to the combined full extent of the map's layers.
-            map.ZoomTo((ESRI.ArcGIS.Client.Geometry.Geometry)map.Layers.GetFullExtent());
+            map.ZoomTo(map.Layers.GetFullExtent());
             this.Close();
         }
     }

@@ -26,7 +26,6 @@ namespace IxteVel.UserControls
             NHSessionServiceClient NHS = new NHSessionServiceClient();
             string UserName = textBox1.Text;
             string Password = textBox2.Text;
-            List<string> LoginUserID = new List<string>();
             NHDS.ExcuteSelectCompleted += new EventHandler<DALNORELService.ExcuteSelectCompletedEventArgs>(delegate(object S, DALNORELService.ExcuteSelectCompletedEventArgs E)
             { 
                 if (E.Error != null) { MessageBox.Show("登录失败，请重试"); return; }
